@@ -1,0 +1,593 @@
+namespace Chilkat_v9_5_0 {
+    using System;
+    using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.ComTypes;
+    internal sealed partial class _IChilkatTarEvents_EventProvider : _IChilkatTarEvents_Event, IDisposable {
+        /// <summary>
+        /// Wraps an object that must implement IConnectionPointContainer. The cast throws
+        /// InvalidCastException otherwise, and nothing else is checked until the first add call.
+        /// </summary>
+        public _IChilkatTarEvents_EventProvider(object connectionPointContainerObject) {
+            m_ConnectionPointContainer = ((IConnectionPointContainer)(connectionPointContainerObject));
+        }
+        private void Init() {
+            IConnectionPoint pConnectionPoint = null;
+            // These bytes form the interface ID passed to FindConnectionPoint. Changing any of
+            // them makes the lookup ask for a different interface.
+            System.Guid g = new System.Guid(new byte[] { 86, 247, 204, 27, 20, 39, 31, 67, 169, 42, 48, 183, 223, 255, 58, 86 });
+            // If FindConnectionPoint fails, the COM error surfaces as an exception before
+            // m_ConnectionPoint is assigned. The field then stays null, so the next add call
+            // retries Init.
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out pConnectionPoint);
+            this.m_ConnectionPoint = ((IConnectionPoint)(pConnectionPoint));
+            this.m_aEventSinkHelpers = new System.Collections.ArrayList();
+        }
+        public void add_AbortCheck(_IChilkatTarEvents_AbortCheckEventHandler eventHandler) {
+            // Every add and remove call locks this instance, so Init, the helper list and the
+            // connection point change only under that lock. Any other code that locks the provider
+            // object contends for the same lock.
+            System.Threading.Monitor.Enter(this);
+            try {
+                // Init runs on the first subscription, so no connection point is looked up until a
+                // handler is added.
+                if ((this.m_ConnectionPoint == null)) {
+                    this.Init();
+                }
+                _IChilkatTarEvents_SinkHelper sinkHelper = new _IChilkatTarEvents_SinkHelper();
+                int dwCookie = 0;
+                // Each subscription gets its own sink and its own Advise cookie. The native side
+                // calls every advised sink for every event, and a sink whose delegate for that
+                // event is null ignores the call.
+                this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                // The cookie is the only key Unadvise accepts, so it is stored before the helper
+                // goes into the list that remove searches.
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_AbortCheckDelegate = eventHandler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        public void remove_AbortCheck(_IChilkatTarEvents_AbortCheckEventHandler eventHandler) {
+            System.Threading.Monitor.Enter(this);
+            try {
+                // The list is null before the first add and after the last remove, so a remove
+                // call at those times does nothing.
+                if ((this.m_aEventSinkHelpers != null)) {
+                    int helperCount = this.m_aEventSinkHelpers.Count;
+                    int i = 0;
+                    if ((0 < helperCount)) {
+                        while ((i < helperCount)) {
+                            _IChilkatTarEvents_SinkHelper sinkHelper = ((_IChilkatTarEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                            // Only the first helper whose delegate equals the handler is removed,
+                            // and the loop stops right after. A handler added twice therefore
+                            // needs two remove calls. A handler that was never added leaves
+                            // everything unchanged.
+                            if (((sinkHelper.m_AbortCheckDelegate != null) 
+                                        && sinkHelper.m_AbortCheckDelegate.Equals(eventHandler))) {
+                                this.m_aEventSinkHelpers.RemoveAt(i);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                // helperCount was read before RemoveAt, so a value above 1 means
+                                // other subscriptions remain and the shared connection point must
+                                // stay open. Only removing the last subscription falls through to
+                                // release it.
+                                if ((helperCount > 1)) {
+                                    break;
+                                }
+                                // Releasing the connection point and nulling both fields puts the
+                                // provider back in its state before Init. The next add call sees a
+                                // null connection point, runs Init again and starts a fresh list.
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                                break;
+                            }
+                            i = (i + 1);
+                        }
+                    }
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        /// <summary>
+        /// Same subscribe pattern as add_AbortCheck, storing the handler in the PercentDone slot.
+        /// </summary>
+        public void add_PercentDone(_IChilkatTarEvents_PercentDoneEventHandler eventHandler) {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_ConnectionPoint == null)) {
+                    this.Init();
+                }
+                _IChilkatTarEvents_SinkHelper sinkHelper = new _IChilkatTarEvents_SinkHelper();
+                int dwCookie = 0;
+                this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_PercentDoneDelegate = eventHandler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        /// <summary>
+        /// Same removal rules as remove_AbortCheck, matching on the PercentDone delegate.
+        /// </summary>
+        public void remove_PercentDone(_IChilkatTarEvents_PercentDoneEventHandler eventHandler) {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_aEventSinkHelpers != null)) {
+                    int helperCount = this.m_aEventSinkHelpers.Count;
+                    int i = 0;
+                    if ((0 < helperCount)) {
+                        while ((i < helperCount)) {
+                            _IChilkatTarEvents_SinkHelper sinkHelper = ((_IChilkatTarEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                            if (((sinkHelper.m_PercentDoneDelegate != null) 
+                                        && sinkHelper.m_PercentDoneDelegate.Equals(eventHandler))) {
+                                this.m_aEventSinkHelpers.RemoveAt(i);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if ((helperCount > 1)) {
+                                    break;
+                                }
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                                break;
+                            }
+                            i = (i + 1);
+                        }
+                    }
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        /// <summary>
+        /// Same subscribe pattern as add_AbortCheck, storing the handler in the ProgressInfo slot.
+        /// </summary>
+        public void add_ProgressInfo(_IChilkatTarEvents_ProgressInfoEventHandler eventHandler) {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_ConnectionPoint == null)) {
+                    this.Init();
+                }
+                _IChilkatTarEvents_SinkHelper sinkHelper = new _IChilkatTarEvents_SinkHelper();
+                int dwCookie = 0;
+                this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_ProgressInfoDelegate = eventHandler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        /// <summary>
+        /// Same removal rules as remove_AbortCheck, matching on the ProgressInfo delegate.
+        /// </summary>
+        public void remove_ProgressInfo(_IChilkatTarEvents_ProgressInfoEventHandler eventHandler) {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_aEventSinkHelpers != null)) {
+                    int helperCount = this.m_aEventSinkHelpers.Count;
+                    int i = 0;
+                    if ((0 < helperCount)) {
+                        while ((i < helperCount)) {
+                            _IChilkatTarEvents_SinkHelper sinkHelper = ((_IChilkatTarEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                            if (((sinkHelper.m_ProgressInfoDelegate != null) 
+                                        && sinkHelper.m_ProgressInfoDelegate.Equals(eventHandler))) {
+                                this.m_aEventSinkHelpers.RemoveAt(i);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if ((helperCount > 1)) {
+                                    break;
+                                }
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                                break;
+                            }
+                            i = (i + 1);
+                        }
+                    }
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        /// <summary>
+        /// Same subscribe pattern as add_AbortCheck, storing the handler in the NextTarFile slot.
+        /// </summary>
+        public void add_NextTarFile(_IChilkatTarEvents_NextTarFileEventHandler eventHandler) {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_ConnectionPoint == null)) {
+                    this.Init();
+                }
+                _IChilkatTarEvents_SinkHelper sinkHelper = new _IChilkatTarEvents_SinkHelper();
+                int dwCookie = 0;
+                this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_NextTarFileDelegate = eventHandler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        /// <summary>
+        /// Same removal rules as remove_AbortCheck, matching on the NextTarFile delegate.
+        /// </summary>
+        public void remove_NextTarFile(_IChilkatTarEvents_NextTarFileEventHandler eventHandler) {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_aEventSinkHelpers != null)) {
+                    int helperCount = this.m_aEventSinkHelpers.Count;
+                    int i = 0;
+                    if ((0 < helperCount)) {
+                        while ((i < helperCount)) {
+                            _IChilkatTarEvents_SinkHelper sinkHelper = ((_IChilkatTarEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                            if (((sinkHelper.m_NextTarFileDelegate != null) 
+                                        && sinkHelper.m_NextTarFileDelegate.Equals(eventHandler))) {
+                                this.m_aEventSinkHelpers.RemoveAt(i);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if ((helperCount > 1)) {
+                                    break;
+                                }
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                                break;
+                            }
+                            i = (i + 1);
+                        }
+                    }
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        /// <summary>
+        /// Same subscribe pattern as add_AbortCheck, storing the handler in the TaskCompleted slot.
+        /// </summary>
+        public void add_TaskCompleted(_IChilkatTarEvents_TaskCompletedEventHandler eventHandler) {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_ConnectionPoint == null)) {
+                    this.Init();
+                }
+                _IChilkatTarEvents_SinkHelper sinkHelper = new _IChilkatTarEvents_SinkHelper();
+                int dwCookie = 0;
+                this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_TaskCompletedDelegate = eventHandler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        /// <summary>
+        /// Same removal rules as remove_AbortCheck, matching on the TaskCompleted delegate.
+        /// </summary>
+        public void remove_TaskCompleted(_IChilkatTarEvents_TaskCompletedEventHandler eventHandler) {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_aEventSinkHelpers != null)) {
+                    int helperCount = this.m_aEventSinkHelpers.Count;
+                    int i = 0;
+                    if ((0 < helperCount)) {
+                        while ((i < helperCount)) {
+                            _IChilkatTarEvents_SinkHelper sinkHelper = ((_IChilkatTarEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                            if (((sinkHelper.m_TaskCompletedDelegate != null) 
+                                        && sinkHelper.m_TaskCompletedDelegate.Equals(eventHandler))) {
+                                this.m_aEventSinkHelpers.RemoveAt(i);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if ((helperCount > 1)) {
+                                    break;
+                                }
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                                break;
+                            }
+                            i = (i + 1);
+                        }
+                    }
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        /// <summary>
+        /// Same subscribe pattern as add_AbortCheck, storing the handler in the TextData slot.
+        /// </summary>
+        public void add_TextData(_IChilkatTarEvents_TextDataEventHandler eventHandler) {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_ConnectionPoint == null)) {
+                    this.Init();
+                }
+                _IChilkatTarEvents_SinkHelper sinkHelper = new _IChilkatTarEvents_SinkHelper();
+                int dwCookie = 0;
+                this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_TextDataDelegate = eventHandler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        /// <summary>
+        /// Same removal rules as remove_AbortCheck, matching on the TextData delegate.
+        /// </summary>
+        public void remove_TextData(_IChilkatTarEvents_TextDataEventHandler eventHandler) {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_aEventSinkHelpers != null)) {
+                    int helperCount = this.m_aEventSinkHelpers.Count;
+                    int i = 0;
+                    if ((0 < helperCount)) {
+                        while ((i < helperCount)) {
+                            _IChilkatTarEvents_SinkHelper sinkHelper = ((_IChilkatTarEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                            if (((sinkHelper.m_TextDataDelegate != null) 
+                                        && sinkHelper.m_TextDataDelegate.Equals(eventHandler))) {
+                                this.m_aEventSinkHelpers.RemoveAt(i);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if ((helperCount > 1)) {
+                                    break;
+                                }
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                                break;
+                            }
+                            i = (i + 1);
+                        }
+                    }
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        /// <summary>
+        /// Same subscribe pattern as add_AbortCheck, storing the handler in the BinaryData slot.
+        /// </summary>
+        public void add_BinaryData(_IChilkatTarEvents_BinaryDataEventHandler eventHandler) {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_ConnectionPoint == null)) {
+                    this.Init();
+                }
+                _IChilkatTarEvents_SinkHelper sinkHelper = new _IChilkatTarEvents_SinkHelper();
+                int dwCookie = 0;
+                this.m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
+                sinkHelper.m_dwCookie = dwCookie;
+                sinkHelper.m_BinaryDataDelegate = eventHandler;
+                this.m_aEventSinkHelpers.Add(sinkHelper);
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        /// <summary>
+        /// Same removal rules as remove_AbortCheck, matching on the BinaryData delegate.
+        /// </summary>
+        public void remove_BinaryData(_IChilkatTarEvents_BinaryDataEventHandler eventHandler) {
+            System.Threading.Monitor.Enter(this);
+            try {
+                if ((this.m_aEventSinkHelpers != null)) {
+                    int helperCount = this.m_aEventSinkHelpers.Count;
+                    int i = 0;
+                    if ((0 < helperCount)) {
+                        while ((i < helperCount)) {
+                            _IChilkatTarEvents_SinkHelper sinkHelper = ((_IChilkatTarEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
+                            if (((sinkHelper.m_BinaryDataDelegate != null) 
+                                        && sinkHelper.m_BinaryDataDelegate.Equals(eventHandler))) {
+                                this.m_aEventSinkHelpers.RemoveAt(i);
+                                this.m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+                                if ((helperCount > 1)) {
+                                    break;
+                                }
+                                Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                                this.m_ConnectionPoint = null;
+                                this.m_aEventSinkHelpers = null;
+                                break;
+                            }
+                            i = (i + 1);
+                        }
+                    }
+                }
+            }
+            finally {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+        private IConnectionPointContainer m_ConnectionPointContainer;
+
+        private System.Collections.ArrayList m_aEventSinkHelpers;
+
+        private IConnectionPoint m_ConnectionPoint;
+
+        /// <summary>
+        /// Runs the same cleanup as finalization, then suppresses the finalizer so that cleanup
+        /// does not run a second time.
+        /// </summary>
+        public void Dispose() {
+            Finalize();
+            System.GC.SuppressFinalize(this);
+        }
+    }
+
+
+    /// <summary>
+    /// With no class interface, COM reaches this type only through the event interface it
+    /// implements. FHidden keeps it out of type-library browsing.
+    /// </summary>
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
+    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
+    public sealed class _IChilkatHttpEvents_SinkHelper : _IChilkatHttpEvents {
+        /// <summary>
+        /// With no handler set, fAbort keeps the value the native caller passed in. With a handler
+        /// set, the out parameter hides that incoming value, and the handler must assign one, which
+        /// goes back through the ref.
+        /// </summary>
+        public void AbortCheck(ref int fAbort) {
+            if ((this.m_AbortCheckDelegate != null)) {
+                this.m_AbortCheckDelegate(out fAbort);
+            }
+        }
+
+        /// <summary>
+        /// Same fAbort rule as AbortCheck: it is left untouched without a handler and overwritten
+        /// by the handler otherwise.
+        /// </summary>
+        public void PercentDone(int pctDone, ref int fAbort) {
+            if ((this.m_PercentDoneDelegate != null)) {
+                this.m_PercentDoneDelegate(pctDone, out fAbort);
+            }
+        }
+
+        public void ProgressInfo(string name, string value) {
+            if ((this.m_ProgressInfoDelegate != null)) {
+                this.m_ProgressInfoDelegate(name, value);
+            }
+        }
+
+        public void BeginReceive() {
+            if ((this.m_BeginReceiveDelegate != null)) {
+                this.m_BeginReceiveDelegate();
+            }
+        }
+
+        public void EndSend(int numBytes) {
+            if ((this.m_EndSendDelegate != null)) {
+                this.m_EndSendDelegate(numBytes);
+            }
+        }
+
+        public void EndReceive(int numBytes) {
+            if ((this.m_EndReceiveDelegate != null)) {
+                this.m_EndReceiveDelegate(numBytes);
+            }
+        }
+
+        public void HttpChunked() {
+            if ((this.m_HttpChunkedDelegate != null)) {
+                this.m_HttpChunkedDelegate();
+            }
+        }
+
+        /// <summary>
+        /// Same rule for fAllow: with no handler the caller's value stands, and with one the
+        /// handler must assign the value returned to the native side.
+        /// </summary>
+        public void HttpRedirect(string fromUrl, string toUrl, ref int fAllow) {
+            if ((this.m_HttpRedirectDelegate != null)) {
+                this.m_HttpRedirectDelegate(fromUrl, toUrl, out fAllow);
+            }
+        }
+
+        public void BeginSend() {
+            if ((this.m_BeginSendDelegate != null)) {
+                this.m_BeginSendDelegate();
+            }
+        }
+
+        /// <summary>
+        /// Both counts arrive as 32-bit ints from the native side and are passed through unchanged.
+        /// </summary>
+        public void ReceiveRate(int bytesPerSec, int totalBytesReceived) {
+            if ((this.m_ReceiveRateDelegate != null)) {
+                this.m_ReceiveRateDelegate(bytesPerSec, totalBytesReceived);
+            }
+        }
+
+        public void SendRate(int bytesPerSec, int totalBytesSent) {
+            if ((this.m_SendRateDelegate != null)) {
+                this.m_SendRateDelegate(bytesPerSec, totalBytesSent);
+            }
+        }
+
+        public void TaskCompleted(ChilkatTask task) {
+            if ((this.m_TaskCompletedDelegate != null)) {
+                this.m_TaskCompletedDelegate(task);
+            }
+        }
+
+        public void TextData(string text) {
+            if ((this.m_TextDataDelegate != null)) {
+                this.m_TextDataDelegate(text);
+            }
+        }
+
+        public void BinaryData(object data) {
+            if ((this.m_BinaryDataDelegate != null)) {
+                this.m_BinaryDataDelegate(data);
+            }
+        }
+
+        /// <summary>
+        /// Internal, so only this assembly creates sinks. All delegates start null, so a new sink
+        /// ignores every event until a delegate is assigned.
+        /// </summary>
+        internal _IChilkatHttpEvents_SinkHelper() {
+            this.m_dwCookie = 0;
+            this.m_AbortCheckDelegate = null;
+            this.m_PercentDoneDelegate = null;
+            this.m_ProgressInfoDelegate = null;
+            this.m_BeginReceiveDelegate = null;
+            this.m_EndSendDelegate = null;
+            this.m_EndReceiveDelegate = null;
+            this.m_HttpChunkedDelegate = null;
+            this.m_HttpRedirectDelegate = null;
+            this.m_BeginSendDelegate = null;
+            this.m_ReceiveRateDelegate = null;
+            this.m_SendRateDelegate = null;
+            this.m_TaskCompletedDelegate = null;
+            this.m_TextDataDelegate = null;
+            this.m_BinaryDataDelegate = null;
+        }
+
+        /// <summary>
+        /// Holds the cookie Advise returned. It is passed to Unadvise to detach this sink from the
+        /// connection point.
+        /// </summary>
+        public int m_dwCookie;
+
+        public _IChilkatHttpEvents_AbortCheckEventHandler m_AbortCheckDelegate;
+
+        public _IChilkatHttpEvents_PercentDoneEventHandler m_PercentDoneDelegate;
+
+        public _IChilkatHttpEvents_ProgressInfoEventHandler m_ProgressInfoDelegate;
+
+        public _IChilkatHttpEvents_BeginReceiveEventHandler m_BeginReceiveDelegate;
+
+        public _IChilkatHttpEvents_EndSendEventHandler m_EndSendDelegate;
+
+        public _IChilkatHttpEvents_EndReceiveEventHandler m_EndReceiveDelegate;
+
+        public _IChilkatHttpEvents_HttpChunkedEventHandler m_HttpChunkedDelegate;
+
+        public _IChilkatHttpEvents_HttpRedirectEventHandler m_HttpRedirectDelegate;
+
+        public _IChilkatHttpEvents_BeginSendEventHandler m_BeginSendDelegate;
+
+        public _IChilkatHttpEvents_ReceiveRateEventHandler m_ReceiveRateDelegate;
+
+        public _IChilkatHttpEvents_SendRateEventHandler m_SendRateDelegate;
+
+        public _IChilkatHttpEvents_TaskCompletedEventHandler m_TaskCompletedDelegate;
+
+        public _IChilkatHttpEvents_TextDataEventHandler m_TextDataDelegate;
+
+        public _IChilkatHttpEvents_BinaryDataEventHandler m_BinaryDataDelegate;
+    }
+}

@@ -1,0 +1,1540 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
+
+#pragma warning disable 1591
+
+
+namespace Chilkat_v9_5_0
+{
+	
+	internal sealed partial class _IChilkatZipEvents_EventProvider : _IChilkatZipEvents_Event, IDisposable
+	{
+		/// <summary>
+		/// Kept for the life of the provider, so Init can look the connection point up again after
+		/// the last handler was removed and the connection point was released.
+		/// </summary>
+		private IConnectionPointContainer m_ConnectionPointContainer;
+
+		/// <summary>
+		/// Holds one sink per added handler, in the order they were added. It is null before the
+		/// first add and after the last remove, at the same times as m_ConnectionPoint.
+		/// </summary>
+		private System.Collections.ArrayList m_aEventSinkHelpers;
+
+		/// <summary>
+		/// Null until the first handler is added, and null again once the last one is removed. The
+		/// add methods use this null to decide when to call Init.
+		/// </summary>
+		private IConnectionPoint m_ConnectionPoint;
+
+		/// <summary>
+		/// Finds the connection point for the events interface and starts an empty sink list. It is
+		/// called only under the provider lock and only while m_ConnectionPoint is null.
+		/// </summary>
+		private void Init()
+		{
+			IConnectionPoint point = null;
+			// The events interface IID, written as its 16 bytes in Guid byte-array order.
+			Guid eventsGuid = new Guid(new byte[] { 193, 217, 194, 240, 128, 11, 45, 67, 166, 12, 9, 87,
+				165, 160, 58, 174 });
+			// If this lookup throws, m_ConnectionPoint stays null and no list is created, so the
+			// next add calls Init again.
+			m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out point);
+			m_ConnectionPoint = (IConnectionPoint) point;
+			m_aEventSinkHelpers = new System.Collections.ArrayList();
+			return ;
+		}
+
+		/// <summary>
+		/// Adds an AbortCheck handler. Every add method advises a separate sink. Adding the same
+		/// delegate twice therefore gives two sinks and two calls per event, and one remove drops
+		/// only one of them.
+		/// </summary>
+		public void add_AbortCheck(_IChilkatZipEvents_AbortCheckEventHandler _IChilkatZipEvents_AbortCheckEventHandlerDelegate)
+		{
+			// A single lock on the provider serializes every add and remove. This keeps the sink
+			// list, the stored cookies and the connection point in step with each other.
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					// Connects on the first handler, or on the first one after everything was
+					// removed.
+					Init();
+				}
+				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
+				int dwCookie = 0;
+				// The cookie from Advise is the only handle for a later Unadvise, so it is stored
+				// on the sink before the sink goes into the list. If Advise throws, the sink is
+				// never added, so the list holds only advised sinks.
+				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				// Only this delegate field is set by this method. The remove methods look for the
+				// sink that carries the matching delegate in their own field.
+				sinkHelper.m_AbortCheckDelegate = _IChilkatZipEvents_AbortCheckEventHandlerDelegate;
+				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+			}
+			finally
+			{
+				// Exit runs in finally, so an exception from Init or Advise does not leave the
+				// provider locked.
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Removes the first sink whose AbortCheck delegate equals the argument and disconnects it.
+		/// Nothing happens when no handler is registered, when nothing matches, or when the
+		/// argument is null.
+		/// </summary>
+		public void remove_AbortCheck(_IChilkatZipEvents_AbortCheckEventHandler _IChilkatZipEvents_AbortCheckEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					// Count is taken before the removal. A value of 1 below means the list held
+					// only the sink being removed.
+					int count = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count)
+					{
+						do
+						{
+							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
+							// Sinks created by the other add methods carry only their own
+							// delegate, so they do not match here.
+							if (sinkHelper.m_AbortCheckDelegate != null)
+							{
+								// Delegate equality compares target and method. A new delegate
+								// built from the same instance and method therefore matches the
+								// one that was added.
+								if (sinkHelper.m_AbortCheckDelegate.Equals((object) _IChilkatZipEvents_AbortCheckEventHandlerDelegate))
+								{
+									m_aEventSinkHelpers.RemoveAt(i);
+									// After this the component no longer calls this sink.
+									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+									// With count at 1 the list is now empty. The connection point
+									// is released and both fields are set to null, so the next add
+									// runs Init and gets a fresh connection point from the
+									// container.
+									if (count <= 1)
+									{
+										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										m_ConnectionPoint = null;
+										m_aEventSinkHelpers = null;
+									}
+									// Exactly one sink is removed per call. The loop must stop
+									// here anyway, because RemoveAt shifted later entries down and
+									// count no longer matches the list.
+									break ;
+								}
+							}
+							i++;
+						}
+						while (i < count);
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Adds a PercentDone handler on its own sink, following the same rules as add_AbortCheck.
+		/// </summary>
+		public void add_PercentDone(_IChilkatZipEvents_PercentDoneEventHandler _IChilkatZipEvents_PercentDoneEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_PercentDoneDelegate = _IChilkatZipEvents_PercentDoneEventHandlerDelegate;
+				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Removes one sink whose PercentDone delegate matches, following the same rules as
+		/// remove_AbortCheck.
+		/// </summary>
+		public void remove_PercentDone(_IChilkatZipEvents_PercentDoneEventHandler _IChilkatZipEvents_PercentDoneEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count)
+					{
+						do
+						{
+							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
+							if (sinkHelper.m_PercentDoneDelegate != null)
+							{
+								if (sinkHelper.m_PercentDoneDelegate.Equals((object) _IChilkatZipEvents_PercentDoneEventHandlerDelegate))
+								{
+									m_aEventSinkHelpers.RemoveAt(i);
+									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+									if (count <= 1)
+									{
+										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										m_ConnectionPoint = null;
+										m_aEventSinkHelpers = null;
+									}
+									break ;
+								}
+							}
+							i++;
+						}
+						while (i < count);
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Adds a ProgressInfo handler on its own sink, following the same rules as add_AbortCheck.
+		/// </summary>
+		public void add_ProgressInfo(_IChilkatZipEvents_ProgressInfoEventHandler _IChilkatZipEvents_ProgressInfoEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_ProgressInfoDelegate = _IChilkatZipEvents_ProgressInfoEventHandlerDelegate;
+				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Removes one sink whose ProgressInfo delegate matches, following the same rules as
+		/// remove_AbortCheck.
+		/// </summary>
+		public void remove_ProgressInfo(_IChilkatZipEvents_ProgressInfoEventHandler _IChilkatZipEvents_ProgressInfoEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count)
+					{
+						do
+						{
+							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
+							if (sinkHelper.m_ProgressInfoDelegate != null)
+							{
+								if (sinkHelper.m_ProgressInfoDelegate.Equals((object) _IChilkatZipEvents_ProgressInfoEventHandlerDelegate))
+								{
+									m_aEventSinkHelpers.RemoveAt(i);
+									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+									if (count <= 1)
+									{
+										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										m_ConnectionPoint = null;
+										m_aEventSinkHelpers = null;
+									}
+									break ;
+								}
+							}
+							i++;
+						}
+						while (i < count);
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Adds a FileUnzipped handler on its own sink, following the same rules as add_AbortCheck.
+		/// </summary>
+		public void add_FileUnzipped(_IChilkatZipEvents_FileUnzippedEventHandler _IChilkatZipEvents_FileUnzippedEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_FileUnzippedDelegate = _IChilkatZipEvents_FileUnzippedEventHandlerDelegate;
+				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Removes one sink whose FileUnzipped delegate matches, following the same rules as
+		/// remove_AbortCheck.
+		/// </summary>
+		public void remove_FileUnzipped(_IChilkatZipEvents_FileUnzippedEventHandler _IChilkatZipEvents_FileUnzippedEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count)
+					{
+						do
+						{
+							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
+							if (sinkHelper.m_FileUnzippedDelegate != null)
+							{
+								if (sinkHelper.m_FileUnzippedDelegate.Equals((object) _IChilkatZipEvents_FileUnzippedEventHandlerDelegate))
+								{
+									m_aEventSinkHelpers.RemoveAt(i);
+									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+									if (count <= 1)
+									{
+										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										m_ConnectionPoint = null;
+										m_aEventSinkHelpers = null;
+									}
+									break ;
+								}
+							}
+							i++;
+						}
+						while (i < count);
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Adds a ToBeAdded handler on its own sink, following the same rules as add_AbortCheck.
+		/// </summary>
+		public void add_ToBeAdded(_IChilkatZipEvents_ToBeAddedEventHandler _IChilkatZipEvents_ToBeAddedEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_ToBeAddedDelegate = _IChilkatZipEvents_ToBeAddedEventHandlerDelegate;
+				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Removes one sink whose ToBeAdded delegate matches, following the same rules as
+		/// remove_AbortCheck.
+		/// </summary>
+		public void remove_ToBeAdded(_IChilkatZipEvents_ToBeAddedEventHandler _IChilkatZipEvents_ToBeAddedEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count)
+					{
+						do
+						{
+							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
+							if (sinkHelper.m_ToBeAddedDelegate != null)
+							{
+								if (sinkHelper.m_ToBeAddedDelegate.Equals((object) _IChilkatZipEvents_ToBeAddedEventHandlerDelegate))
+								{
+									m_aEventSinkHelpers.RemoveAt(i);
+									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+									if (count <= 1)
+									{
+										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										m_ConnectionPoint = null;
+										m_aEventSinkHelpers = null;
+									}
+									break ;
+								}
+							}
+							i++;
+						}
+						while (i < count);
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Adds a FileAdded handler on its own sink, following the same rules as add_AbortCheck.
+		/// </summary>
+		public void add_FileAdded(_IChilkatZipEvents_FileAddedEventHandler _IChilkatZipEvents_FileAddedEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_FileAddedDelegate = _IChilkatZipEvents_FileAddedEventHandlerDelegate;
+				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Removes one sink whose FileAdded delegate matches, following the same rules as
+		/// remove_AbortCheck.
+		/// </summary>
+		public void remove_FileAdded(_IChilkatZipEvents_FileAddedEventHandler _IChilkatZipEvents_FileAddedEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count)
+					{
+						do
+						{
+							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
+							if (sinkHelper.m_FileAddedDelegate != null)
+							{
+								if (sinkHelper.m_FileAddedDelegate.Equals((object) _IChilkatZipEvents_FileAddedEventHandlerDelegate))
+								{
+									m_aEventSinkHelpers.RemoveAt(i);
+									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+									if (count <= 1)
+									{
+										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										m_ConnectionPoint = null;
+										m_aEventSinkHelpers = null;
+									}
+									break ;
+								}
+							}
+							i++;
+						}
+						while (i < count);
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Adds an UnzipBegin handler on its own sink, following the same rules as add_AbortCheck.
+		/// </summary>
+		public void add_UnzipBegin(_IChilkatZipEvents_UnzipBeginEventHandler _IChilkatZipEvents_UnzipBeginEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_UnzipBeginDelegate = _IChilkatZipEvents_UnzipBeginEventHandlerDelegate;
+				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Removes one sink whose UnzipBegin delegate matches, following the same rules as
+		/// remove_AbortCheck.
+		/// </summary>
+		public void remove_UnzipBegin(_IChilkatZipEvents_UnzipBeginEventHandler _IChilkatZipEvents_UnzipBeginEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count)
+					{
+						do
+						{
+							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
+							if (sinkHelper.m_UnzipBeginDelegate != null)
+							{
+								if (sinkHelper.m_UnzipBeginDelegate.Equals((object) _IChilkatZipEvents_UnzipBeginEventHandlerDelegate))
+								{
+									m_aEventSinkHelpers.RemoveAt(i);
+									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+									if (count <= 1)
+									{
+										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										m_ConnectionPoint = null;
+										m_aEventSinkHelpers = null;
+									}
+									break ;
+								}
+							}
+							i++;
+						}
+						while (i < count);
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Adds an UnzipEnd handler on its own sink, following the same rules as add_AbortCheck.
+		/// </summary>
+		public void add_UnzipEnd(_IChilkatZipEvents_UnzipEndEventHandler _IChilkatZipEvents_UnzipEndEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_UnzipEndDelegate = _IChilkatZipEvents_UnzipEndEventHandlerDelegate;
+				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Removes one sink whose UnzipEnd delegate matches, following the same rules as
+		/// remove_AbortCheck.
+		/// </summary>
+		public void remove_UnzipEnd(_IChilkatZipEvents_UnzipEndEventHandler _IChilkatZipEvents_UnzipEndEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count)
+					{
+						do
+						{
+							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
+							if (sinkHelper.m_UnzipEndDelegate != null)
+							{
+								if (sinkHelper.m_UnzipEndDelegate.Equals((object) _IChilkatZipEvents_UnzipEndEventHandlerDelegate))
+								{
+									m_aEventSinkHelpers.RemoveAt(i);
+									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+									if (count <= 1)
+									{
+										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										m_ConnectionPoint = null;
+										m_aEventSinkHelpers = null;
+									}
+									break ;
+								}
+							}
+							i++;
+						}
+						while (i < count);
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Adds a WriteZipBegin handler on its own sink, following the same rules as
+		/// add_AbortCheck.
+		/// </summary>
+		public void add_WriteZipBegin(_IChilkatZipEvents_WriteZipBeginEventHandler _IChilkatZipEvents_WriteZipBeginEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_WriteZipBeginDelegate = _IChilkatZipEvents_WriteZipBeginEventHandlerDelegate;
+				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Removes one sink whose WriteZipBegin delegate matches, following the same rules as
+		/// remove_AbortCheck.
+		/// </summary>
+		public void remove_WriteZipBegin(_IChilkatZipEvents_WriteZipBeginEventHandler _IChilkatZipEvents_WriteZipBeginEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count)
+					{
+						do
+						{
+							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
+							if (sinkHelper.m_WriteZipBeginDelegate != null)
+							{
+								if (sinkHelper.m_WriteZipBeginDelegate.Equals((object) _IChilkatZipEvents_WriteZipBeginEventHandlerDelegate))
+								{
+									m_aEventSinkHelpers.RemoveAt(i);
+									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+									if (count <= 1)
+									{
+										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										m_ConnectionPoint = null;
+										m_aEventSinkHelpers = null;
+									}
+									break ;
+								}
+							}
+							i++;
+						}
+						while (i < count);
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Adds a WriteZipEnd handler on its own sink, following the same rules as add_AbortCheck.
+		/// </summary>
+		public void add_WriteZipEnd(_IChilkatZipEvents_WriteZipEndEventHandler _IChilkatZipEvents_WriteZipEndEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_WriteZipEndDelegate = _IChilkatZipEvents_WriteZipEndEventHandlerDelegate;
+				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Removes one sink whose WriteZipEnd delegate matches, following the same rules as
+		/// remove_AbortCheck.
+		/// </summary>
+		public void remove_WriteZipEnd(_IChilkatZipEvents_WriteZipEndEventHandler _IChilkatZipEvents_WriteZipEndEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count)
+					{
+						do
+						{
+							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
+							if (sinkHelper.m_WriteZipEndDelegate != null)
+							{
+								if (sinkHelper.m_WriteZipEndDelegate.Equals((object) _IChilkatZipEvents_WriteZipEndEventHandlerDelegate))
+								{
+									m_aEventSinkHelpers.RemoveAt(i);
+									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+									if (count <= 1)
+									{
+										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										m_ConnectionPoint = null;
+										m_aEventSinkHelpers = null;
+									}
+									break ;
+								}
+							}
+							i++;
+						}
+						while (i < count);
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Adds a ToBeZipped handler on its own sink, following the same rules as add_AbortCheck.
+		/// </summary>
+		public void add_ToBeZipped(_IChilkatZipEvents_ToBeZippedEventHandler _IChilkatZipEvents_ToBeZippedEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_ToBeZippedDelegate = _IChilkatZipEvents_ToBeZippedEventHandlerDelegate;
+				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Removes one sink whose ToBeZipped delegate matches, following the same rules as
+		/// remove_AbortCheck.
+		/// </summary>
+		public void remove_ToBeZipped(_IChilkatZipEvents_ToBeZippedEventHandler _IChilkatZipEvents_ToBeZippedEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count)
+					{
+						do
+						{
+							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
+							if (sinkHelper.m_ToBeZippedDelegate != null)
+							{
+								if (sinkHelper.m_ToBeZippedDelegate.Equals((object) _IChilkatZipEvents_ToBeZippedEventHandlerDelegate))
+								{
+									m_aEventSinkHelpers.RemoveAt(i);
+									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+									if (count <= 1)
+									{
+										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										m_ConnectionPoint = null;
+										m_aEventSinkHelpers = null;
+									}
+									break ;
+								}
+							}
+							i++;
+						}
+						while (i < count);
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Adds a FileZipped handler on its own sink, following the same rules as add_AbortCheck.
+		/// </summary>
+		public void add_FileZipped(_IChilkatZipEvents_FileZippedEventHandler _IChilkatZipEvents_FileZippedEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_FileZippedDelegate = _IChilkatZipEvents_FileZippedEventHandlerDelegate;
+				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Removes one sink whose FileZipped delegate matches, following the same rules as
+		/// remove_AbortCheck.
+		/// </summary>
+		public void remove_FileZipped(_IChilkatZipEvents_FileZippedEventHandler _IChilkatZipEvents_FileZippedEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count)
+					{
+						do
+						{
+							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
+							if (sinkHelper.m_FileZippedDelegate != null)
+							{
+								if (sinkHelper.m_FileZippedDelegate.Equals((object) _IChilkatZipEvents_FileZippedEventHandlerDelegate))
+								{
+									m_aEventSinkHelpers.RemoveAt(i);
+									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+									if (count <= 1)
+									{
+										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										m_ConnectionPoint = null;
+										m_aEventSinkHelpers = null;
+									}
+									break ;
+								}
+							}
+							i++;
+						}
+						while (i < count);
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Adds a ToBeUnzipped handler on its own sink, following the same rules as add_AbortCheck.
+		/// </summary>
+		public void add_ToBeUnzipped(_IChilkatZipEvents_ToBeUnzippedEventHandler _IChilkatZipEvents_ToBeUnzippedEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_ToBeUnzippedDelegate = _IChilkatZipEvents_ToBeUnzippedEventHandlerDelegate;
+				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Removes one sink whose ToBeUnzipped delegate matches, following the same rules as
+		/// remove_AbortCheck.
+		/// </summary>
+		public void remove_ToBeUnzipped(_IChilkatZipEvents_ToBeUnzippedEventHandler _IChilkatZipEvents_ToBeUnzippedEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count)
+					{
+						do
+						{
+							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
+							if (sinkHelper.m_ToBeUnzippedDelegate != null)
+							{
+								if (sinkHelper.m_ToBeUnzippedDelegate.Equals((object) _IChilkatZipEvents_ToBeUnzippedEventHandlerDelegate))
+								{
+									m_aEventSinkHelpers.RemoveAt(i);
+									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+									if (count <= 1)
+									{
+										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										m_ConnectionPoint = null;
+										m_aEventSinkHelpers = null;
+									}
+									break ;
+								}
+							}
+							i++;
+						}
+						while (i < count);
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Adds an AddFilesBegin handler on its own sink, following the same rules as
+		/// add_AbortCheck.
+		/// </summary>
+		public void add_AddFilesBegin(_IChilkatZipEvents_AddFilesBeginEventHandler _IChilkatZipEvents_AddFilesBeginEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_AddFilesBeginDelegate = _IChilkatZipEvents_AddFilesBeginEventHandlerDelegate;
+				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Removes one sink whose AddFilesBegin delegate matches, following the same rules as
+		/// remove_AbortCheck.
+		/// </summary>
+		public void remove_AddFilesBegin(_IChilkatZipEvents_AddFilesBeginEventHandler _IChilkatZipEvents_AddFilesBeginEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count)
+					{
+						do
+						{
+							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
+							if (sinkHelper.m_AddFilesBeginDelegate != null)
+							{
+								if (sinkHelper.m_AddFilesBeginDelegate.Equals((object) _IChilkatZipEvents_AddFilesBeginEventHandlerDelegate))
+								{
+									m_aEventSinkHelpers.RemoveAt(i);
+									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+									if (count <= 1)
+									{
+										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										m_ConnectionPoint = null;
+										m_aEventSinkHelpers = null;
+									}
+									break ;
+								}
+							}
+							i++;
+						}
+						while (i < count);
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Adds a SkippedForUnzip handler on its own sink, following the same rules as
+		/// add_AbortCheck.
+		/// </summary>
+		public void add_SkippedForUnzip(_IChilkatZipEvents_SkippedForUnzipEventHandler _IChilkatZipEvents_SkippedForUnzipEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_SkippedForUnzipDelegate = _IChilkatZipEvents_SkippedForUnzipEventHandlerDelegate;
+				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Removes one sink whose SkippedForUnzip delegate matches, following the same rules as
+		/// remove_AbortCheck.
+		/// </summary>
+		public void remove_SkippedForUnzip(_IChilkatZipEvents_SkippedForUnzipEventHandler _IChilkatZipEvents_SkippedForUnzipEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count)
+					{
+						do
+						{
+							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
+							if (sinkHelper.m_SkippedForUnzipDelegate != null)
+							{
+								if (sinkHelper.m_SkippedForUnzipDelegate.Equals((object) _IChilkatZipEvents_SkippedForUnzipEventHandlerDelegate))
+								{
+									m_aEventSinkHelpers.RemoveAt(i);
+									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+									if (count <= 1)
+									{
+										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										m_ConnectionPoint = null;
+										m_aEventSinkHelpers = null;
+									}
+									break ;
+								}
+							}
+							i++;
+						}
+						while (i < count);
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Adds an AddFilesEnd handler on its own sink, following the same rules as add_AbortCheck.
+		/// </summary>
+		public void add_AddFilesEnd(_IChilkatZipEvents_AddFilesEndEventHandler _IChilkatZipEvents_AddFilesEndEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_AddFilesEndDelegate = _IChilkatZipEvents_AddFilesEndEventHandlerDelegate;
+				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Removes one sink whose AddFilesEnd delegate matches, following the same rules as
+		/// remove_AbortCheck.
+		/// </summary>
+		public void remove_AddFilesEnd(_IChilkatZipEvents_AddFilesEndEventHandler _IChilkatZipEvents_AddFilesEndEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count)
+					{
+						do
+						{
+							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
+							if (sinkHelper.m_AddFilesEndDelegate != null)
+							{
+								if (sinkHelper.m_AddFilesEndDelegate.Equals((object) _IChilkatZipEvents_AddFilesEndEventHandlerDelegate))
+								{
+									m_aEventSinkHelpers.RemoveAt(i);
+									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+									if (count <= 1)
+									{
+										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										m_ConnectionPoint = null;
+										m_aEventSinkHelpers = null;
+									}
+									break ;
+								}
+							}
+							i++;
+						}
+						while (i < count);
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Adds a DirToBeAdded handler on its own sink, following the same rules as add_AbortCheck.
+		/// </summary>
+		public void add_DirToBeAdded(_IChilkatZipEvents_DirToBeAddedEventHandler _IChilkatZipEvents_DirToBeAddedEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_DirToBeAddedDelegate = _IChilkatZipEvents_DirToBeAddedEventHandlerDelegate;
+				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Removes one sink whose DirToBeAdded delegate matches, following the same rules as
+		/// remove_AbortCheck.
+		/// </summary>
+		public void remove_DirToBeAdded(_IChilkatZipEvents_DirToBeAddedEventHandler _IChilkatZipEvents_DirToBeAddedEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count)
+					{
+						do
+						{
+							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
+							if (sinkHelper.m_DirToBeAddedDelegate != null)
+							{
+								if (sinkHelper.m_DirToBeAddedDelegate.Equals((object) _IChilkatZipEvents_DirToBeAddedEventHandlerDelegate))
+								{
+									m_aEventSinkHelpers.RemoveAt(i);
+									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+									if (count <= 1)
+									{
+										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										m_ConnectionPoint = null;
+										m_aEventSinkHelpers = null;
+									}
+									break ;
+								}
+							}
+							i++;
+						}
+						while (i < count);
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Adds a TaskCompleted handler on its own sink, following the same rules as
+		/// add_AbortCheck.
+		/// </summary>
+		public void add_TaskCompleted(_IChilkatZipEvents_TaskCompletedEventHandler _IChilkatZipEvents_TaskCompletedEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_TaskCompletedDelegate = _IChilkatZipEvents_TaskCompletedEventHandlerDelegate;
+				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Removes one sink whose TaskCompleted delegate matches, following the same rules as
+		/// remove_AbortCheck.
+		/// </summary>
+		public void remove_TaskCompleted(_IChilkatZipEvents_TaskCompletedEventHandler _IChilkatZipEvents_TaskCompletedEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count)
+					{
+						do
+						{
+							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
+							if (sinkHelper.m_TaskCompletedDelegate != null)
+							{
+								if (sinkHelper.m_TaskCompletedDelegate.Equals((object) _IChilkatZipEvents_TaskCompletedEventHandlerDelegate))
+								{
+									m_aEventSinkHelpers.RemoveAt(i);
+									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+									if (count <= 1)
+									{
+										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										m_ConnectionPoint = null;
+										m_aEventSinkHelpers = null;
+									}
+									break ;
+								}
+							}
+							i++;
+						}
+						while (i < count);
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Adds a TextData handler on its own sink, following the same rules as add_AbortCheck.
+		/// </summary>
+		public void add_TextData(_IChilkatZipEvents_TextDataEventHandler _IChilkatZipEvents_TextDataEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_TextDataDelegate = _IChilkatZipEvents_TextDataEventHandlerDelegate;
+				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Removes one sink whose TextData delegate matches, following the same rules as
+		/// remove_AbortCheck.
+		/// </summary>
+		public void remove_TextData(_IChilkatZipEvents_TextDataEventHandler _IChilkatZipEvents_TextDataEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count)
+					{
+						do
+						{
+							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
+							if (sinkHelper.m_TextDataDelegate != null)
+							{
+								if (sinkHelper.m_TextDataDelegate.Equals((object) _IChilkatZipEvents_TextDataEventHandlerDelegate))
+								{
+									m_aEventSinkHelpers.RemoveAt(i);
+									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+									if (count <= 1)
+									{
+										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										m_ConnectionPoint = null;
+										m_aEventSinkHelpers = null;
+									}
+									break ;
+								}
+							}
+							i++;
+						}
+						while (i < count);
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Adds a BinaryData handler on its own sink, following the same rules as add_AbortCheck.
+		/// </summary>
+		public void add_BinaryData(_IChilkatZipEvents_BinaryDataEventHandler _IChilkatZipEvents_BinaryDataEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_ConnectionPoint == null)
+				{
+					Init();
+				}
+				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
+				int dwCookie = 0;
+				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				sinkHelper.m_dwCookie = dwCookie;
+				sinkHelper.m_BinaryDataDelegate = _IChilkatZipEvents_BinaryDataEventHandlerDelegate;
+				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Removes one sink whose BinaryData delegate matches, following the same rules as
+		/// remove_AbortCheck.
+		/// </summary>
+		public void remove_BinaryData(_IChilkatZipEvents_BinaryDataEventHandler _IChilkatZipEvents_BinaryDataEventHandlerDelegate)
+		{
+			System.Threading.Monitor.Enter((object) this);
+			try
+			{
+				if (m_aEventSinkHelpers != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					int i = 0;
+					if (0 < count)
+					{
+						do
+						{
+							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
+							if (sinkHelper.m_BinaryDataDelegate != null)
+							{
+								if (sinkHelper.m_BinaryDataDelegate.Equals((object) _IChilkatZipEvents_BinaryDataEventHandlerDelegate))
+								{
+									m_aEventSinkHelpers.RemoveAt(i);
+									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+									if (count <= 1)
+									{
+										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										m_ConnectionPoint = null;
+										m_aEventSinkHelpers = null;
+									}
+									break ;
+								}
+							}
+							i++;
+						}
+						while (i < count);
+					}
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit((object) this);
+			}
+			return ;
+		}
+
+		/// <summary>
+		/// Takes the component object as its connection point container. The cast throws if the
+		/// object does not expose that interface. No connection is made until the first handler is
+		/// added.
+		/// </summary>
+		public _IChilkatZipEvents_EventProvider(object obContainer)
+		{
+			m_ConnectionPointContainer = (IConnectionPointContainer) obContainer;
+			return ;
+		}
+
+		public void Dispose()
+		{
+			Finalize();
+			System.GC.SuppressFinalize((object) this);
+		}
+	}
+
+}
