@@ -421,7 +421,7 @@ namespace Chilkat_v9_5_0 {
         /// does not run a second time.
         /// </summary>
         public void Dispose() {
-            Finalize();
+            this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
             System.GC.SuppressFinalize(this);
         }
     }

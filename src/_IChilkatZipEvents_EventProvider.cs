@@ -1532,7 +1532,7 @@ namespace Chilkat_v9_5_0
 
 		public void Dispose()
 		{
-			Finalize();
+			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
 			System.GC.SuppressFinalize((object) this);
 		}
 	}
