@@ -29,5 +29,34 @@ namespace Tests
 			Assert.Equal(1, fromXml.LoadAsnXml(copy.AsnToXml()));
 			Assert.Equal(hex, fromXml.GetEncodedDer("hex"));
 		}
+
+		[Fact]
+		public void SubItemSharesItsNodeWithTheParent()
+		{
+			var asn = new ChilkatAsn();
+			ChilkatAsn inner = asn.AppendSequenceR();
+			Assert.Equal(1, asn.GetSubItem(0).AppendBool(1));
+			Assert.Equal("300530030101FF", asn.GetEncodedDer("hex"));
+			Assert.Equal(inner.GetImplAddrStr(), asn.GetLastSubItem().GetImplAddrStr());
+			Assert.Equal(1, asn.DeleteSubItem(0));
+			Assert.Equal("3000", asn.GetEncodedDer("hex"));
+		}
+
+		[Fact]
+		public void FailuresReturnZeroOrNull()
+		{
+			var asn = new ChilkatAsn();
+			Assert.Equal(0, asn.LoadEncoded("3000", "base32"));
+			Assert.Null(asn.GetEncodedDer("base32"));
+			Assert.Equal(0, asn.LoadEncoded("3005", "hex"));
+			Assert.Equal(0, asn.LoadEncoded("300002", "hex"));
+			Assert.Null(asn.GetSubItem(0));
+			Assert.Equal(0, asn.DeleteSubItem(0));
+			Assert.Equal(0, asn.AppendOid("not an oid"));
+			Assert.Equal(1, asn.AppendInt(1));
+			Assert.Equal(0, asn.GetSubItem(0).AppendNull());
+			Assert.Equal(0, asn.LoadBinaryFile("/nonexistent/file.der"));
+			Assert.Equal("3003020101", asn.GetEncodedDer("hex"));
+		}
 	}
 }
