@@ -25,6 +25,9 @@ namespace Tests
 			var copy = new ChilkatAsn();
 			Assert.Equal(1, copy.LoadEncoded(asn.GetEncodedDer("base64"), "Base64"));
 			Assert.Equal("31020500", copy.GetSubItem(3).GetEncodedDer("hex"));
+			var fromBinary = new ChilkatAsn();
+			Assert.Equal(1, fromBinary.LoadBinary(asn.GetBinaryDer()));
+			Assert.Equal(hex, fromBinary.GetEncodedDer("hex"));
 			var fromXml = new ChilkatAsn();
 			Assert.Equal(1, fromXml.LoadAsnXml(copy.AsnToXml()));
 			Assert.Equal(hex, fromXml.GetEncodedDer("hex"));
