@@ -353,8 +353,25 @@ namespace Chilkat_v9_5_0
 			this.m_ConnectionPointContainer = (IConnectionPointContainer)pointContainer;
 		}
 
+		/// <summary>
+		/// Unadvises every sink still listed and releases the connection point; before the first
+		/// add there is nothing to release.
+		/// </summary>
 		public void Dispose()
 		{
+			lock (this)
+			{
+				if (this.m_ConnectionPoint != null)
+				{
+					foreach (_IChilkatEvents_SinkHelper helper in this.m_aEventSinkHelpers)
+					{
+						this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
+				}
+			}
 		}
 
 		private IConnectionPointContainer m_ConnectionPointContainer;

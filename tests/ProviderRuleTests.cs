@@ -85,6 +85,7 @@ namespace Tests
 		}
 
 		[Theory]
+		[InlineData(typeof(_IChilkatEvents_Event))]
 		[InlineData(typeof(_IChilkatTarEvents_Event))]
 		[InlineData(typeof(_IChilkatFtp2Events_Event))]
 		[InlineData(typeof(_IChilkatHttpEvents_Event))]
