@@ -12,22 +12,22 @@ namespace Chilkat_v9_5_0
 	public sealed class _IChilkatEvents_SinkHelper : _IChilkatEvents
 	{
 		/// <summary>
-		/// With no handler, retval goes back unchanged. A handler must assign it, because the
+		/// With no handler, abort goes back unchanged. A handler must assign it, because the
 		/// delegate takes it as an out parameter.
 		/// </summary>
-		public void AbortCheck(ref int retval)
+		public void AbortCheck(ref int abort)
 		{
 			if (this.m_AbortCheckDelegate != null)
 			{
-				this.m_AbortCheckDelegate(out retval);
+				this.m_AbortCheckDelegate(out abort);
 			}
 		}
 
-		public void PercentDone(int pctDone, ref int retval)
+		public void PercentDone(int pctDone, ref int abort)
 		{
 			if (this.m_PercentDoneDelegate != null)
 			{
-				this.m_PercentDoneDelegate(pctDone, out retval);
+				this.m_PercentDoneDelegate(pctDone, out abort);
 			}
 		}
 

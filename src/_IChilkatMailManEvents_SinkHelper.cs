@@ -66,11 +66,11 @@ namespace Chilkat_v9_5_0
 
                 m_TextDataDelegate(text);
         }
-        public void BinaryData(object data64)
+        public void BinaryData(object data)
         {
             if (m_BinaryDataDelegate != null)
 
-                m_BinaryDataDelegate(data64);
+                m_BinaryDataDelegate(data);
         }
         internal _IChilkatMailManEvents_SinkHelper()
         {

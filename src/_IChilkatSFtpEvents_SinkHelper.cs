@@ -12,22 +12,22 @@ namespace Chilkat_v9_5_0
 	public sealed class _IChilkatSFtpEvents_SinkHelper : _IChilkatSFtpEvents
 	{
 		/// <summary>
-		/// Without a handler retval keeps the value passed in; a handler must assign it, as the
+		/// Without a handler abort keeps the value passed in; a handler must assign it, as the
 		/// delegate's parameter is out.
 		/// </summary>
-		public void AbortCheck(ref int retval)
+		public void AbortCheck(ref int abort)
 		{
 			if (this.m_AbortCheckDelegate != null)
 			{
-				this.m_AbortCheckDelegate(out retval);
+				this.m_AbortCheckDelegate(out abort);
 			}
 		}
 
-		public void PercentDone(int pctDone, ref int retval)
+		public void PercentDone(int pctDone, ref int abort)
 		{
 			if (this.m_PercentDoneDelegate != null)
 			{
-				this.m_PercentDoneDelegate(pctDone, out retval);
+				this.m_PercentDoneDelegate(pctDone, out abort);
 			}
 		}
 
@@ -50,11 +50,11 @@ namespace Chilkat_v9_5_0
 			}
 		}
 
-		public void DownloadRate(int byterPerSec, int totalBytes)
+		public void DownloadRate(int bytesPerSec, int totalBytes)
 		{
 			if (this.m_DownloadRateDelegate != null)
 			{
-				this.m_DownloadRateDelegate(byterPerSec, totalBytes);
+				this.m_DownloadRateDelegate(bytesPerSec, totalBytes);
 			}
 		}
 
