@@ -11,7 +11,7 @@ namespace Chilkat_v9_5_0
 /// <summary>
 ///     Represents an ASN.1/DER structure. 
 /// </summary>
-    [ComImport, Guid("2935F301-12A9-47A9-97C4-8B7879124EF1"), TypeLibType((short)34), ClassInterface(ClassInterfaceType.None)]
+    [ComImport, Guid("2935F301-12A9-47A9-97C4-8B7879124EF1"), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl), ClassInterface(ClassInterfaceType.None)]
 	public class ChilkatAsnClass : IChilkatAsn, ChilkatAsn
 	{
 		// Method

@@ -6,7 +6,7 @@ namespace Chilkat_v9_5_0
 	/// The ASN.1 object's dual interface, as ChilkatAsnClass implements it. No IID for it is named
 	/// in the code, so this one is the project's own.
 	/// </summary>
-	[ComImport, Guid("FD1C57A7-C864-4320-B314-E86B35719A56"), TypeLibType((short)4160)]
+	[ComImport, Guid("FD1C57A7-C864-4320-B314-E86B35719A56"), TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)]
 	public interface IChilkatAsn
 	{
 		[DispId(99)]

@@ -6,7 +6,7 @@ namespace Chilkat_v9_5_0
 	/// The outgoing events interface that the sink helpers implement. Its Guid is the interface ID
 	/// that the event provider passes to FindConnectionPoint.
 	/// </summary>
-	[ComImport, Guid("91D24DB1-0F9E-4E77-B629-70BEE2F61D36"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType((short)4096)]
+	[ComImport, Guid("91D24DB1-0F9E-4E77-B629-70BEE2F61D36"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	public interface _IChilkatEvents
 	{
 		[DispId(1)]
@@ -31,7 +31,7 @@ namespace Chilkat_v9_5_0
 	/// <summary>
 	/// The events of _IChilkatEvents as .NET sees them; the attribute names the provider that implements it.
 	/// </summary>
-	[ComEventInterface(typeof(_IChilkatEvents), typeof(_IChilkatEvents_EventProvider)), TypeLibType((short)16), ComVisible(false)]
+	[ComEventInterface(typeof(_IChilkatEvents), typeof(_IChilkatEvents_EventProvider)), TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
 	public interface _IChilkatEvents_Event
 	{
 		event _IChilkatEvents_AbortCheckEventHandler AbortCheck;

@@ -6,7 +6,7 @@ namespace Chilkat_v9_5_0
 	/// The outgoing events interface that the sink helpers implement. Its Guid is the interface ID
 	/// that the event provider passes to FindConnectionPoint.
 	/// </summary>
-	[ComImport, Guid("D57DD27C-0065-41FA-ACB5-EBD8AB552A1E"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType((short)4096)]
+	[ComImport, Guid("D57DD27C-0065-41FA-ACB5-EBD8AB552A1E"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	public interface _IChilkatFtp2Events
 	{
 		[DispId(1)]
@@ -61,7 +61,7 @@ namespace Chilkat_v9_5_0
 	/// <summary>
 	/// The events of _IChilkatFtp2Events as .NET sees them; the attribute names the provider that implements it.
 	/// </summary>
-	[ComEventInterface(typeof(_IChilkatFtp2Events), typeof(_IChilkatFtp2Events_EventProvider)), TypeLibType((short)16), ComVisible(false)]
+	[ComEventInterface(typeof(_IChilkatFtp2Events), typeof(_IChilkatFtp2Events_EventProvider)), TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
 	public interface _IChilkatFtp2Events_Event
 	{
 		void add_AbortCheck(_IChilkatFtp2Events_AbortCheckEventHandler handler);

@@ -6,7 +6,7 @@ namespace Chilkat_v9_5_0
 	/// The outgoing events interface that the sink helpers implement. Its Guid is the interface ID
 	/// that the event provider passes to FindConnectionPoint.
 	/// </summary>
-	[ComImport, Guid("A02D931E-49CC-4D6F-85F5-2D74AB061990"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType((short)4096)]
+	[ComImport, Guid("A02D931E-49CC-4D6F-85F5-2D74AB061990"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	public interface _IChilkatHttpEvents
 	{
 		[DispId(1)]
@@ -55,7 +55,7 @@ namespace Chilkat_v9_5_0
 	/// <summary>
 	/// The events of _IChilkatHttpEvents as .NET sees them; the attribute names the provider that implements it.
 	/// </summary>
-	[ComEventInterface(typeof(_IChilkatHttpEvents), typeof(_IChilkatHttpEvents_EventProvider)), TypeLibType((short)16), ComVisible(false)]
+	[ComEventInterface(typeof(_IChilkatHttpEvents), typeof(_IChilkatHttpEvents_EventProvider)), TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
 	public interface _IChilkatHttpEvents_Event
 	{
 		void add_AbortCheck(_IChilkatHttpEvents_AbortCheckEventHandler handler);

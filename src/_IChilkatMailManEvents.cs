@@ -6,7 +6,7 @@ namespace Chilkat_v9_5_0
 	/// The outgoing events interface that the sink helpers implement. Its Guid is the interface ID
 	/// that the event provider passes to FindConnectionPoint.
 	/// </summary>
-	[ComImport, Guid("3AB70566-E8D9-474F-A244-5DA0260892C1"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType((short)4096)]
+	[ComImport, Guid("3AB70566-E8D9-474F-A244-5DA0260892C1"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	public interface _IChilkatMailManEvents
 	{
 		[DispId(1)]
@@ -34,7 +34,7 @@ namespace Chilkat_v9_5_0
 	/// <summary>
 	/// The events of _IChilkatMailManEvents as .NET sees them; the attribute names the provider that implements it.
 	/// </summary>
-	[ComEventInterface(typeof(_IChilkatMailManEvents), typeof(_IChilkatMailManEvents_EventProvider)), TypeLibType((short)16), ComVisible(false)]
+	[ComEventInterface(typeof(_IChilkatMailManEvents), typeof(_IChilkatMailManEvents_EventProvider)), TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
 	public interface _IChilkatMailManEvents_Event
 	{
 		void add_AbortCheck(_IChilkatMailManEvents_AbortCheckEventHandler handler);

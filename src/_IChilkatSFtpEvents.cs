@@ -6,7 +6,7 @@ namespace Chilkat_v9_5_0
 	/// The outgoing events interface that the sink helpers implement. Its Guid is the interface ID
 	/// that the event provider passes to FindConnectionPoint.
 	/// </summary>
-	[ComImport, Guid("97DAB705-84AB-4228-8EB7-2A3E657462F7"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType((short)4096)]
+	[ComImport, Guid("97DAB705-84AB-4228-8EB7-2A3E657462F7"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	public interface _IChilkatSFtpEvents
 	{
 		[DispId(1)]
@@ -37,7 +37,7 @@ namespace Chilkat_v9_5_0
 	/// <summary>
 	/// The events of _IChilkatSFtpEvents as .NET sees them; the attribute names the provider that implements it.
 	/// </summary>
-	[ComEventInterface(typeof(_IChilkatSFtpEvents), typeof(_IChilkatSFtpEvents_EventProvider)), TypeLibType((short)16), ComVisible(false)]
+	[ComEventInterface(typeof(_IChilkatSFtpEvents), typeof(_IChilkatSFtpEvents_EventProvider)), TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
 	public interface _IChilkatSFtpEvents_Event
 	{
 		event _IChilkatSFtpEvents_AbortCheckEventHandler AbortCheck;

@@ -6,7 +6,7 @@ namespace Chilkat_v9_5_0
 	/// The outgoing events interface that the sink helpers implement. Its Guid is the interface ID
 	/// that the event provider passes to FindConnectionPoint.
 	/// </summary>
-	[ComImport, Guid("1BCCF756-2714-431F-A92A-30B7DFFF3A56"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType((short)4096)]
+	[ComImport, Guid("1BCCF756-2714-431F-A92A-30B7DFFF3A56"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	public interface _IChilkatTarEvents
 	{
 		[DispId(1)]
@@ -34,7 +34,7 @@ namespace Chilkat_v9_5_0
 	/// <summary>
 	/// The events of _IChilkatTarEvents as .NET sees them; the attribute names the provider that implements it.
 	/// </summary>
-	[ComEventInterface(typeof(_IChilkatTarEvents), typeof(_IChilkatTarEvents_EventProvider)), TypeLibType((short)16), ComVisible(false)]
+	[ComEventInterface(typeof(_IChilkatTarEvents), typeof(_IChilkatTarEvents_EventProvider)), TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
 	public interface _IChilkatTarEvents_Event
 	{
 		void add_AbortCheck(_IChilkatTarEvents_AbortCheckEventHandler handler);

@@ -6,7 +6,7 @@ namespace Chilkat_v9_5_0
 	/// The outgoing events interface that the sink helpers implement. Its Guid is the interface ID
 	/// that the event provider passes to FindConnectionPoint.
 	/// </summary>
-	[ComImport, Guid("F0C2D9C1-0B80-432D-A60C-0957A5A03AAE"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType((short)4096)]
+	[ComImport, Guid("F0C2D9C1-0B80-432D-A60C-0957A5A03AAE"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
 	public interface _IChilkatZipEvents
 	{
 		[DispId(1)]
@@ -73,7 +73,7 @@ namespace Chilkat_v9_5_0
 	/// <summary>
 	/// The events of _IChilkatZipEvents as .NET sees them; the attribute names the provider that implements it.
 	/// </summary>
-	[ComEventInterface(typeof(_IChilkatZipEvents), typeof(_IChilkatZipEvents_EventProvider)), TypeLibType((short)16), ComVisible(false)]
+	[ComEventInterface(typeof(_IChilkatZipEvents), typeof(_IChilkatZipEvents_EventProvider)), TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
 	public interface _IChilkatZipEvents_Event
 	{
 		void add_AbortCheck(_IChilkatZipEvents_AbortCheckEventHandler handler);
