@@ -22,27 +22,9 @@ namespace Chilkat_v9_5_0
 		{
 			IConnectionPoint connectionPoint = null;
 			// Interface id of the event source interface whose connection point is looked up.
-			Guid riid = new Guid(new byte[]
-			{
-				177,
-				77,
-				210,
-				145,
-				158,
-				15,
-				119,
-				78,
-				182,
-				41,
-				112,
-				190,
-				226,
-				246,
-				29,
-				54
-			});
+			Guid riid = typeof(_IChilkatEvents).GUID;
 			this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out connectionPoint);
-			this.m_ConnectionPoint = (IConnectionPoint)connectionPoint;
+			this.m_ConnectionPoint = connectionPoint;
 			this.m_aEventSinkHelpers = new ArrayList();
 		}
 

@@ -32,13 +32,12 @@ namespace Chilkat_v9_5_0 {
         /// </summary>
         private void Init() {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
-            // Interface ID of the event interface whose connection point is requested. Changing
-            // any byte asks the container for a different connection point.
-            System.Guid tmp = new System.Guid( new byte[] {124, 210, 125, 213, 101, 0, 250, 65, 172, 181, 235, 216, 171, 85, 42, 30} );
+            // Interface ID of the event interface whose connection point is requested.
+            System.Guid eventsInterfaceId = typeof(_IChilkatFtp2Events).GUID;
             // FindConnectionPoint takes the ID by ref, so it must sit in a local rather than be
             // passed inline.
-            m_ConnectionPointContainer.FindConnectionPoint( ref tmp, out pCP );
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(pCP));
+            m_ConnectionPointContainer.FindConnectionPoint( ref eventsInterfaceId, out pCP );
+            m_ConnectionPoint = pCP;
             // A new list belongs to the new connection point; cookies from an earlier connection
             // point must not mix with these.
             m_aEventSinkHelpers = new System.Collections.ArrayList();

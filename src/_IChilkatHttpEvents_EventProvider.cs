@@ -24,15 +24,15 @@ namespace Chilkat_v9_5_0 {
     /// </summary>
     private void Init()
     {
-      System.Runtime.InteropServices.ComTypes.IConnectionPoint tmp_cp;
+      System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint;
       // Interface id of the event source's outgoing interface. It must match the component's event
-      // interface byte for byte, or the lookup fails.
-      System.Guid tmp_guid = new System.Guid(new byte[] { (byte)0x1e, (byte)0x93, (byte)0x2d, (byte)0xa0, (byte)0xcc, (byte)0x49, (byte)0x6f, (byte)0x4d, (byte)0x85, (byte)0xf5, (byte)0x2d, (byte)0x74, (byte)0xab, (byte)0x6, (byte)0x19, (byte)0x90 });
+      // interface, or the lookup fails.
+      System.Guid eventsInterfaceId = typeof(_IChilkatHttpEvents).GUID;
 
       // A failed lookup surfaces as an exception before the field below is assigned.
       // m_ConnectionPoint then stays null and the next add tries again.
-      this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp_guid, out tmp_cp);
-      m_ConnectionPoint = tmp_cp;
+      this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsInterfaceId, out connectionPoint);
+      m_ConnectionPoint = connectionPoint;
       // Made only after the lookup succeeds, so a non-null list always comes with a live
       // connection point.
       m_aEventSinkHelpers = new System.Collections.ArrayList();

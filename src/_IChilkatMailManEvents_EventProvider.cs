@@ -19,7 +19,7 @@ namespace Chilkat_v9_5_0
             System.Runtime.InteropServices.ComTypes.IConnectionPoint apConnectionPoint = null;
             // The connection point is looked up by the outgoing interface that the sink helpers
             // implement, because Advise expects sinks of that interface.
-            Guid guidTemp = new Guid("3AB70566-E8D9-474F-A244-5DA0260892C1");
+            Guid guidTemp = typeof(_IChilkatMailManEvents).GUID;
             m_ConnectionPointContainer.FindConnectionPoint(ref guidTemp, out apConnectionPoint);
             // Init replaces the sink list. It only runs while m_ConnectionPoint is null, and no
             // sinks are recorded then.

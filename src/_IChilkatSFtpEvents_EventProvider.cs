@@ -34,11 +34,7 @@ namespace Chilkat_v9_5_0
             IConnectionPoint connectionPoint = null;
             // Identifier of the outgoing events interface. It must match the interface the
             // component fires, or FindConnectionPoint fails.
-            Guid eventsInterfaceId = new Guid(new byte[]
-            {
-                5, 183, 218, 151, 171, 132, 40, 66,
-                142, 183, 42, 62, 101, 116, 98, 247
-            });
+            Guid eventsInterfaceId = typeof(_IChilkatSFtpEvents).GUID;
             m_ConnectionPointContainer.FindConnectionPoint(ref eventsInterfaceId, out connectionPoint);
             m_ConnectionPoint = connectionPoint;
             m_aEventSinkHelpers = new ArrayList();

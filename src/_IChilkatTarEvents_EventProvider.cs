@@ -12,14 +12,13 @@ namespace Chilkat_v9_5_0 {
         }
         private void Init() {
             IConnectionPoint pConnectionPoint = null;
-            // These bytes form the interface ID passed to FindConnectionPoint. Changing any of
-            // them makes the lookup ask for a different interface.
-            System.Guid g = new System.Guid(new byte[] { 86, 247, 204, 27, 20, 39, 31, 67, 169, 42, 48, 183, 223, 255, 58, 86 });
+            // The events interface's ID, passed to FindConnectionPoint.
+            System.Guid eventsInterfaceId = typeof(_IChilkatTarEvents).GUID;
             // If FindConnectionPoint fails, the COM error surfaces as an exception before
             // m_ConnectionPoint is assigned. The field then stays null, so the next add call
             // retries Init.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out pConnectionPoint);
-            this.m_ConnectionPoint = ((IConnectionPoint)(pConnectionPoint));
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsInterfaceId, out pConnectionPoint);
+            this.m_ConnectionPoint = pConnectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
         public void add_AbortCheck(_IChilkatTarEvents_AbortCheckEventHandler eventHandler) {

@@ -35,13 +35,12 @@ namespace Chilkat_v9_5_0
 		private void Init()
 		{
 			IConnectionPoint point = null;
-			// The events interface IID, written as its 16 bytes in Guid byte-array order.
-			Guid eventsGuid = new Guid(new byte[] { 193, 217, 194, 240, 128, 11, 45, 67, 166, 12, 9, 87,
-				165, 160, 58, 174 });
+			// The events interface IID.
+			Guid eventsGuid = typeof(_IChilkatZipEvents).GUID;
 			// If this lookup throws, m_ConnectionPoint stays null and no list is created, so the
 			// next add calls Init again.
 			m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out point);
-			m_ConnectionPoint = (IConnectionPoint) point;
+			m_ConnectionPoint = point;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 			return ;
 		}
