@@ -65,14 +65,14 @@ namespace Chilkat_v9_5_0 {
                 int cookie = 0;
                 // If Advise throws, the helper never reaches the list, and the finally block still
                 // releases the lock.
-                m_ConnectionPoint.Advise(((object)(eventSinkHelper)), out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 // The cookie is the only key Unadvise accepts, so it must be kept on the helper
                 // that owns the subscription.
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_AbortCheckDelegate = eventSink;
                 // The helper is listed only after Advise has returned a cookie, so every listed
                 // helper is attached.
-                m_aEventSinkHelpers.Add(((object)(eventSinkHelper)));
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
             finally {
                 // Exiting in finally keeps the lock from staying held when Init, Advise or the
@@ -149,10 +149,10 @@ namespace Chilkat_v9_5_0 {
                 Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper eventSinkHelper = new Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper();
                 
                 int cookie = 0;
-                m_ConnectionPoint.Advise(((object)(eventSinkHelper)), out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_PercentDoneDelegate = eventSink;
-                m_aEventSinkHelpers.Add(((object)(eventSinkHelper)));
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -207,10 +207,10 @@ namespace Chilkat_v9_5_0 {
                 Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper eventSinkHelper = new Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper();
                 
                 int cookie = 0;
-                m_ConnectionPoint.Advise(((object)(eventSinkHelper)), out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_ProgressInfoDelegate = eventSink;
-                m_aEventSinkHelpers.Add(((object)(eventSinkHelper)));
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -264,10 +264,10 @@ namespace Chilkat_v9_5_0 {
                 Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper eventSinkHelper = new Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper();
                 
                 int cookie = 0;
-                m_ConnectionPoint.Advise(((object)(eventSinkHelper)), out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_BeginDownloadFileDelegate = eventSink;
-                m_aEventSinkHelpers.Add(((object)(eventSinkHelper)));
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -321,10 +321,10 @@ namespace Chilkat_v9_5_0 {
                 Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper eventSinkHelper = new Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper();
                 
                 int cookie = 0;
-                m_ConnectionPoint.Advise(((object)(eventSinkHelper)), out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_EndDownloadFileDelegate = eventSink;
-                m_aEventSinkHelpers.Add(((object)(eventSinkHelper)));
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -378,10 +378,10 @@ namespace Chilkat_v9_5_0 {
                 Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper eventSinkHelper = new Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper();
                 
                 int cookie = 0;
-                m_ConnectionPoint.Advise(((object)(eventSinkHelper)), out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_VerifyDownloadDirDelegate = eventSink;
-                m_aEventSinkHelpers.Add(((object)(eventSinkHelper)));
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -435,10 +435,10 @@ namespace Chilkat_v9_5_0 {
                 Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper eventSinkHelper = new Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper();
                 
                 int cookie = 0;
-                m_ConnectionPoint.Advise(((object)(eventSinkHelper)), out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_BeginUploadFileDelegate = eventSink;
-                m_aEventSinkHelpers.Add(((object)(eventSinkHelper)));
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -492,10 +492,10 @@ namespace Chilkat_v9_5_0 {
                 Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper eventSinkHelper = new Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper();
                 
                 int cookie = 0;
-                m_ConnectionPoint.Advise(((object)(eventSinkHelper)), out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_EndUploadFileDelegate = eventSink;
-                m_aEventSinkHelpers.Add(((object)(eventSinkHelper)));
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -549,10 +549,10 @@ namespace Chilkat_v9_5_0 {
                 Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper eventSinkHelper = new Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper();
                 
                 int cookie = 0;
-                m_ConnectionPoint.Advise(((object)(eventSinkHelper)), out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_VerifyUploadDirDelegate = eventSink;
-                m_aEventSinkHelpers.Add(((object)(eventSinkHelper)));
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -606,10 +606,10 @@ namespace Chilkat_v9_5_0 {
                 Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper eventSinkHelper = new Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper();
                 
                 int cookie = 0;
-                m_ConnectionPoint.Advise(((object)(eventSinkHelper)), out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_VerifyDeleteDirDelegate = eventSink;
-                m_aEventSinkHelpers.Add(((object)(eventSinkHelper)));
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -663,10 +663,10 @@ namespace Chilkat_v9_5_0 {
                 Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper eventSinkHelper = new Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper();
                 
                 int cookie = 0;
-                m_ConnectionPoint.Advise(((object)(eventSinkHelper)), out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_VerifyDeleteFileDelegate = eventSink;
-                m_aEventSinkHelpers.Add(((object)(eventSinkHelper)));
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -720,10 +720,10 @@ namespace Chilkat_v9_5_0 {
                 Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper eventSinkHelper = new Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper();
                 
                 int cookie = 0;
-                m_ConnectionPoint.Advise(((object)(eventSinkHelper)), out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_UploadRateDelegate = eventSink;
-                m_aEventSinkHelpers.Add(((object)(eventSinkHelper)));
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -777,10 +777,10 @@ namespace Chilkat_v9_5_0 {
                 Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper eventSinkHelper = new Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper();
                 
                 int cookie = 0;
-                m_ConnectionPoint.Advise(((object)(eventSinkHelper)), out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_DownloadRateDelegate = eventSink;
-                m_aEventSinkHelpers.Add(((object)(eventSinkHelper)));
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -834,10 +834,10 @@ namespace Chilkat_v9_5_0 {
                 Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper eventSinkHelper = new Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper();
                 
                 int cookie = 0;
-                m_ConnectionPoint.Advise(((object)(eventSinkHelper)), out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_TaskCompletedDelegate = eventSink;
-                m_aEventSinkHelpers.Add(((object)(eventSinkHelper)));
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -891,10 +891,10 @@ namespace Chilkat_v9_5_0 {
                 Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper eventSinkHelper = new Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper();
                 
                 int cookie = 0;
-                m_ConnectionPoint.Advise(((object)(eventSinkHelper)), out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_TextDataDelegate = eventSink;
-                m_aEventSinkHelpers.Add(((object)(eventSinkHelper)));
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);
@@ -948,10 +948,10 @@ namespace Chilkat_v9_5_0 {
                 Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper eventSinkHelper = new Chilkat_v9_5_0._IChilkatFtp2Events_SinkHelper();
                 
                 int cookie = 0;
-                m_ConnectionPoint.Advise(((object)(eventSinkHelper)), out cookie);
+                m_ConnectionPoint.Advise(eventSinkHelper, out cookie);
                 eventSinkHelper.m_dwCookie = cookie;
                 eventSinkHelper.m_BinaryDataDelegate = eventSink;
-                m_aEventSinkHelpers.Add(((object)(eventSinkHelper)));
+                m_aEventSinkHelpers.Add(eventSinkHelper);
             }
             finally {
                 System.Threading.Monitor.Exit(this);

@@ -42,7 +42,6 @@ namespace Chilkat_v9_5_0
 			m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out point);
 			m_ConnectionPoint = point;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
-			return ;
 		}
 
 		/// <summary>
@@ -54,7 +53,7 @@ namespace Chilkat_v9_5_0
 		{
 			// A single lock on the provider serializes every add and remove. This keeps the sink
 			// list, the stored cookies and the connection point in step with each other.
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -68,20 +67,19 @@ namespace Chilkat_v9_5_0
 				// The cookie from Advise is the only handle for a later Unadvise, so it is stored
 				// on the sink before the sink goes into the list. If Advise throws, the sink is
 				// never added, so the list holds only advised sinks.
-				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
 				// Only this delegate field is set by this method. The remove methods look for the
 				// sink that carries the matching delegate in their own field.
 				sinkHelper.m_AbortCheckDelegate = _IChilkatZipEvents_AbortCheckEventHandlerDelegate;
-				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
 				// Exit runs in finally, so an exception from Init or Advise does not leave the
 				// provider locked.
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -91,7 +89,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void remove_AbortCheck(_IChilkatZipEvents_AbortCheckEventHandler _IChilkatZipEvents_AbortCheckEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -112,7 +110,7 @@ namespace Chilkat_v9_5_0
 								// Delegate equality compares target and method. A new delegate
 								// built from the same instance and method therefore matches the
 								// one that was added.
-								if (sinkHelper.m_AbortCheckDelegate.Equals((object) _IChilkatZipEvents_AbortCheckEventHandlerDelegate))
+								if (sinkHelper.m_AbortCheckDelegate.Equals(_IChilkatZipEvents_AbortCheckEventHandlerDelegate))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									// After this the component no longer calls this sink.
@@ -123,7 +121,7 @@ namespace Chilkat_v9_5_0
 									// container.
 									if (count <= 1)
 									{
-										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										Marshal.ReleaseComObject(m_ConnectionPoint);
 										m_ConnectionPoint = null;
 										m_aEventSinkHelpers = null;
 									}
@@ -141,9 +139,8 @@ namespace Chilkat_v9_5_0
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -151,7 +148,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void add_PercentDone(_IChilkatZipEvents_PercentDoneEventHandler _IChilkatZipEvents_PercentDoneEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -160,16 +157,15 @@ namespace Chilkat_v9_5_0
 				}
 				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
 				sinkHelper.m_PercentDoneDelegate = _IChilkatZipEvents_PercentDoneEventHandlerDelegate;
-				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -178,7 +174,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void remove_PercentDone(_IChilkatZipEvents_PercentDoneEventHandler _IChilkatZipEvents_PercentDoneEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -192,13 +188,13 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_PercentDoneDelegate != null)
 							{
-								if (sinkHelper.m_PercentDoneDelegate.Equals((object) _IChilkatZipEvents_PercentDoneEventHandlerDelegate))
+								if (sinkHelper.m_PercentDoneDelegate.Equals(_IChilkatZipEvents_PercentDoneEventHandlerDelegate))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 									if (count <= 1)
 									{
-										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										Marshal.ReleaseComObject(m_ConnectionPoint);
 										m_ConnectionPoint = null;
 										m_aEventSinkHelpers = null;
 									}
@@ -213,9 +209,8 @@ namespace Chilkat_v9_5_0
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -223,7 +218,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void add_ProgressInfo(_IChilkatZipEvents_ProgressInfoEventHandler _IChilkatZipEvents_ProgressInfoEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -232,16 +227,15 @@ namespace Chilkat_v9_5_0
 				}
 				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
 				sinkHelper.m_ProgressInfoDelegate = _IChilkatZipEvents_ProgressInfoEventHandlerDelegate;
-				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -250,7 +244,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void remove_ProgressInfo(_IChilkatZipEvents_ProgressInfoEventHandler _IChilkatZipEvents_ProgressInfoEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -264,13 +258,13 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_ProgressInfoDelegate != null)
 							{
-								if (sinkHelper.m_ProgressInfoDelegate.Equals((object) _IChilkatZipEvents_ProgressInfoEventHandlerDelegate))
+								if (sinkHelper.m_ProgressInfoDelegate.Equals(_IChilkatZipEvents_ProgressInfoEventHandlerDelegate))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 									if (count <= 1)
 									{
-										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										Marshal.ReleaseComObject(m_ConnectionPoint);
 										m_ConnectionPoint = null;
 										m_aEventSinkHelpers = null;
 									}
@@ -285,9 +279,8 @@ namespace Chilkat_v9_5_0
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -295,7 +288,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void add_FileUnzipped(_IChilkatZipEvents_FileUnzippedEventHandler _IChilkatZipEvents_FileUnzippedEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -304,16 +297,15 @@ namespace Chilkat_v9_5_0
 				}
 				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
 				sinkHelper.m_FileUnzippedDelegate = _IChilkatZipEvents_FileUnzippedEventHandlerDelegate;
-				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -322,7 +314,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void remove_FileUnzipped(_IChilkatZipEvents_FileUnzippedEventHandler _IChilkatZipEvents_FileUnzippedEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -336,13 +328,13 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_FileUnzippedDelegate != null)
 							{
-								if (sinkHelper.m_FileUnzippedDelegate.Equals((object) _IChilkatZipEvents_FileUnzippedEventHandlerDelegate))
+								if (sinkHelper.m_FileUnzippedDelegate.Equals(_IChilkatZipEvents_FileUnzippedEventHandlerDelegate))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 									if (count <= 1)
 									{
-										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										Marshal.ReleaseComObject(m_ConnectionPoint);
 										m_ConnectionPoint = null;
 										m_aEventSinkHelpers = null;
 									}
@@ -357,9 +349,8 @@ namespace Chilkat_v9_5_0
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -367,7 +358,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void add_ToBeAdded(_IChilkatZipEvents_ToBeAddedEventHandler _IChilkatZipEvents_ToBeAddedEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -376,16 +367,15 @@ namespace Chilkat_v9_5_0
 				}
 				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
 				sinkHelper.m_ToBeAddedDelegate = _IChilkatZipEvents_ToBeAddedEventHandlerDelegate;
-				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -394,7 +384,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void remove_ToBeAdded(_IChilkatZipEvents_ToBeAddedEventHandler _IChilkatZipEvents_ToBeAddedEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -408,13 +398,13 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_ToBeAddedDelegate != null)
 							{
-								if (sinkHelper.m_ToBeAddedDelegate.Equals((object) _IChilkatZipEvents_ToBeAddedEventHandlerDelegate))
+								if (sinkHelper.m_ToBeAddedDelegate.Equals(_IChilkatZipEvents_ToBeAddedEventHandlerDelegate))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 									if (count <= 1)
 									{
-										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										Marshal.ReleaseComObject(m_ConnectionPoint);
 										m_ConnectionPoint = null;
 										m_aEventSinkHelpers = null;
 									}
@@ -429,9 +419,8 @@ namespace Chilkat_v9_5_0
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -439,7 +428,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void add_FileAdded(_IChilkatZipEvents_FileAddedEventHandler _IChilkatZipEvents_FileAddedEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -448,16 +437,15 @@ namespace Chilkat_v9_5_0
 				}
 				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
 				sinkHelper.m_FileAddedDelegate = _IChilkatZipEvents_FileAddedEventHandlerDelegate;
-				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -466,7 +454,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void remove_FileAdded(_IChilkatZipEvents_FileAddedEventHandler _IChilkatZipEvents_FileAddedEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -480,13 +468,13 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_FileAddedDelegate != null)
 							{
-								if (sinkHelper.m_FileAddedDelegate.Equals((object) _IChilkatZipEvents_FileAddedEventHandlerDelegate))
+								if (sinkHelper.m_FileAddedDelegate.Equals(_IChilkatZipEvents_FileAddedEventHandlerDelegate))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 									if (count <= 1)
 									{
-										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										Marshal.ReleaseComObject(m_ConnectionPoint);
 										m_ConnectionPoint = null;
 										m_aEventSinkHelpers = null;
 									}
@@ -501,9 +489,8 @@ namespace Chilkat_v9_5_0
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -511,7 +498,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void add_UnzipBegin(_IChilkatZipEvents_UnzipBeginEventHandler _IChilkatZipEvents_UnzipBeginEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -520,16 +507,15 @@ namespace Chilkat_v9_5_0
 				}
 				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
 				sinkHelper.m_UnzipBeginDelegate = _IChilkatZipEvents_UnzipBeginEventHandlerDelegate;
-				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -538,7 +524,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void remove_UnzipBegin(_IChilkatZipEvents_UnzipBeginEventHandler _IChilkatZipEvents_UnzipBeginEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -552,13 +538,13 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_UnzipBeginDelegate != null)
 							{
-								if (sinkHelper.m_UnzipBeginDelegate.Equals((object) _IChilkatZipEvents_UnzipBeginEventHandlerDelegate))
+								if (sinkHelper.m_UnzipBeginDelegate.Equals(_IChilkatZipEvents_UnzipBeginEventHandlerDelegate))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 									if (count <= 1)
 									{
-										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										Marshal.ReleaseComObject(m_ConnectionPoint);
 										m_ConnectionPoint = null;
 										m_aEventSinkHelpers = null;
 									}
@@ -573,9 +559,8 @@ namespace Chilkat_v9_5_0
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -583,7 +568,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void add_UnzipEnd(_IChilkatZipEvents_UnzipEndEventHandler _IChilkatZipEvents_UnzipEndEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -592,16 +577,15 @@ namespace Chilkat_v9_5_0
 				}
 				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
 				sinkHelper.m_UnzipEndDelegate = _IChilkatZipEvents_UnzipEndEventHandlerDelegate;
-				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -610,7 +594,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void remove_UnzipEnd(_IChilkatZipEvents_UnzipEndEventHandler _IChilkatZipEvents_UnzipEndEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -624,13 +608,13 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_UnzipEndDelegate != null)
 							{
-								if (sinkHelper.m_UnzipEndDelegate.Equals((object) _IChilkatZipEvents_UnzipEndEventHandlerDelegate))
+								if (sinkHelper.m_UnzipEndDelegate.Equals(_IChilkatZipEvents_UnzipEndEventHandlerDelegate))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 									if (count <= 1)
 									{
-										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										Marshal.ReleaseComObject(m_ConnectionPoint);
 										m_ConnectionPoint = null;
 										m_aEventSinkHelpers = null;
 									}
@@ -645,9 +629,8 @@ namespace Chilkat_v9_5_0
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -656,7 +639,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void add_WriteZipBegin(_IChilkatZipEvents_WriteZipBeginEventHandler _IChilkatZipEvents_WriteZipBeginEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -665,16 +648,15 @@ namespace Chilkat_v9_5_0
 				}
 				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
 				sinkHelper.m_WriteZipBeginDelegate = _IChilkatZipEvents_WriteZipBeginEventHandlerDelegate;
-				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -683,7 +665,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void remove_WriteZipBegin(_IChilkatZipEvents_WriteZipBeginEventHandler _IChilkatZipEvents_WriteZipBeginEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -697,13 +679,13 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_WriteZipBeginDelegate != null)
 							{
-								if (sinkHelper.m_WriteZipBeginDelegate.Equals((object) _IChilkatZipEvents_WriteZipBeginEventHandlerDelegate))
+								if (sinkHelper.m_WriteZipBeginDelegate.Equals(_IChilkatZipEvents_WriteZipBeginEventHandlerDelegate))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 									if (count <= 1)
 									{
-										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										Marshal.ReleaseComObject(m_ConnectionPoint);
 										m_ConnectionPoint = null;
 										m_aEventSinkHelpers = null;
 									}
@@ -718,9 +700,8 @@ namespace Chilkat_v9_5_0
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -728,7 +709,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void add_WriteZipEnd(_IChilkatZipEvents_WriteZipEndEventHandler _IChilkatZipEvents_WriteZipEndEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -737,16 +718,15 @@ namespace Chilkat_v9_5_0
 				}
 				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
 				sinkHelper.m_WriteZipEndDelegate = _IChilkatZipEvents_WriteZipEndEventHandlerDelegate;
-				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -755,7 +735,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void remove_WriteZipEnd(_IChilkatZipEvents_WriteZipEndEventHandler _IChilkatZipEvents_WriteZipEndEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -769,13 +749,13 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_WriteZipEndDelegate != null)
 							{
-								if (sinkHelper.m_WriteZipEndDelegate.Equals((object) _IChilkatZipEvents_WriteZipEndEventHandlerDelegate))
+								if (sinkHelper.m_WriteZipEndDelegate.Equals(_IChilkatZipEvents_WriteZipEndEventHandlerDelegate))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 									if (count <= 1)
 									{
-										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										Marshal.ReleaseComObject(m_ConnectionPoint);
 										m_ConnectionPoint = null;
 										m_aEventSinkHelpers = null;
 									}
@@ -790,9 +770,8 @@ namespace Chilkat_v9_5_0
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -800,7 +779,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void add_ToBeZipped(_IChilkatZipEvents_ToBeZippedEventHandler _IChilkatZipEvents_ToBeZippedEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -809,16 +788,15 @@ namespace Chilkat_v9_5_0
 				}
 				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
 				sinkHelper.m_ToBeZippedDelegate = _IChilkatZipEvents_ToBeZippedEventHandlerDelegate;
-				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -827,7 +805,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void remove_ToBeZipped(_IChilkatZipEvents_ToBeZippedEventHandler _IChilkatZipEvents_ToBeZippedEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -841,13 +819,13 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_ToBeZippedDelegate != null)
 							{
-								if (sinkHelper.m_ToBeZippedDelegate.Equals((object) _IChilkatZipEvents_ToBeZippedEventHandlerDelegate))
+								if (sinkHelper.m_ToBeZippedDelegate.Equals(_IChilkatZipEvents_ToBeZippedEventHandlerDelegate))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 									if (count <= 1)
 									{
-										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										Marshal.ReleaseComObject(m_ConnectionPoint);
 										m_ConnectionPoint = null;
 										m_aEventSinkHelpers = null;
 									}
@@ -862,9 +840,8 @@ namespace Chilkat_v9_5_0
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -872,7 +849,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void add_FileZipped(_IChilkatZipEvents_FileZippedEventHandler _IChilkatZipEvents_FileZippedEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -881,16 +858,15 @@ namespace Chilkat_v9_5_0
 				}
 				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
 				sinkHelper.m_FileZippedDelegate = _IChilkatZipEvents_FileZippedEventHandlerDelegate;
-				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -899,7 +875,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void remove_FileZipped(_IChilkatZipEvents_FileZippedEventHandler _IChilkatZipEvents_FileZippedEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -913,13 +889,13 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_FileZippedDelegate != null)
 							{
-								if (sinkHelper.m_FileZippedDelegate.Equals((object) _IChilkatZipEvents_FileZippedEventHandlerDelegate))
+								if (sinkHelper.m_FileZippedDelegate.Equals(_IChilkatZipEvents_FileZippedEventHandlerDelegate))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 									if (count <= 1)
 									{
-										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										Marshal.ReleaseComObject(m_ConnectionPoint);
 										m_ConnectionPoint = null;
 										m_aEventSinkHelpers = null;
 									}
@@ -934,9 +910,8 @@ namespace Chilkat_v9_5_0
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -944,7 +919,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void add_ToBeUnzipped(_IChilkatZipEvents_ToBeUnzippedEventHandler _IChilkatZipEvents_ToBeUnzippedEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -953,16 +928,15 @@ namespace Chilkat_v9_5_0
 				}
 				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
 				sinkHelper.m_ToBeUnzippedDelegate = _IChilkatZipEvents_ToBeUnzippedEventHandlerDelegate;
-				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -971,7 +945,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void remove_ToBeUnzipped(_IChilkatZipEvents_ToBeUnzippedEventHandler _IChilkatZipEvents_ToBeUnzippedEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -985,13 +959,13 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_ToBeUnzippedDelegate != null)
 							{
-								if (sinkHelper.m_ToBeUnzippedDelegate.Equals((object) _IChilkatZipEvents_ToBeUnzippedEventHandlerDelegate))
+								if (sinkHelper.m_ToBeUnzippedDelegate.Equals(_IChilkatZipEvents_ToBeUnzippedEventHandlerDelegate))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 									if (count <= 1)
 									{
-										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										Marshal.ReleaseComObject(m_ConnectionPoint);
 										m_ConnectionPoint = null;
 										m_aEventSinkHelpers = null;
 									}
@@ -1006,9 +980,8 @@ namespace Chilkat_v9_5_0
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -1017,7 +990,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void add_AddFilesBegin(_IChilkatZipEvents_AddFilesBeginEventHandler _IChilkatZipEvents_AddFilesBeginEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -1026,16 +999,15 @@ namespace Chilkat_v9_5_0
 				}
 				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
 				sinkHelper.m_AddFilesBeginDelegate = _IChilkatZipEvents_AddFilesBeginEventHandlerDelegate;
-				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -1044,7 +1016,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void remove_AddFilesBegin(_IChilkatZipEvents_AddFilesBeginEventHandler _IChilkatZipEvents_AddFilesBeginEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -1058,13 +1030,13 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_AddFilesBeginDelegate != null)
 							{
-								if (sinkHelper.m_AddFilesBeginDelegate.Equals((object) _IChilkatZipEvents_AddFilesBeginEventHandlerDelegate))
+								if (sinkHelper.m_AddFilesBeginDelegate.Equals(_IChilkatZipEvents_AddFilesBeginEventHandlerDelegate))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 									if (count <= 1)
 									{
-										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										Marshal.ReleaseComObject(m_ConnectionPoint);
 										m_ConnectionPoint = null;
 										m_aEventSinkHelpers = null;
 									}
@@ -1079,9 +1051,8 @@ namespace Chilkat_v9_5_0
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -1090,7 +1061,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void add_SkippedForUnzip(_IChilkatZipEvents_SkippedForUnzipEventHandler _IChilkatZipEvents_SkippedForUnzipEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -1099,16 +1070,15 @@ namespace Chilkat_v9_5_0
 				}
 				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
 				sinkHelper.m_SkippedForUnzipDelegate = _IChilkatZipEvents_SkippedForUnzipEventHandlerDelegate;
-				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -1117,7 +1087,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void remove_SkippedForUnzip(_IChilkatZipEvents_SkippedForUnzipEventHandler _IChilkatZipEvents_SkippedForUnzipEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -1131,13 +1101,13 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_SkippedForUnzipDelegate != null)
 							{
-								if (sinkHelper.m_SkippedForUnzipDelegate.Equals((object) _IChilkatZipEvents_SkippedForUnzipEventHandlerDelegate))
+								if (sinkHelper.m_SkippedForUnzipDelegate.Equals(_IChilkatZipEvents_SkippedForUnzipEventHandlerDelegate))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 									if (count <= 1)
 									{
-										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										Marshal.ReleaseComObject(m_ConnectionPoint);
 										m_ConnectionPoint = null;
 										m_aEventSinkHelpers = null;
 									}
@@ -1152,9 +1122,8 @@ namespace Chilkat_v9_5_0
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -1162,7 +1131,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void add_AddFilesEnd(_IChilkatZipEvents_AddFilesEndEventHandler _IChilkatZipEvents_AddFilesEndEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -1171,16 +1140,15 @@ namespace Chilkat_v9_5_0
 				}
 				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
 				sinkHelper.m_AddFilesEndDelegate = _IChilkatZipEvents_AddFilesEndEventHandlerDelegate;
-				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -1189,7 +1157,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void remove_AddFilesEnd(_IChilkatZipEvents_AddFilesEndEventHandler _IChilkatZipEvents_AddFilesEndEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -1203,13 +1171,13 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_AddFilesEndDelegate != null)
 							{
-								if (sinkHelper.m_AddFilesEndDelegate.Equals((object) _IChilkatZipEvents_AddFilesEndEventHandlerDelegate))
+								if (sinkHelper.m_AddFilesEndDelegate.Equals(_IChilkatZipEvents_AddFilesEndEventHandlerDelegate))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 									if (count <= 1)
 									{
-										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										Marshal.ReleaseComObject(m_ConnectionPoint);
 										m_ConnectionPoint = null;
 										m_aEventSinkHelpers = null;
 									}
@@ -1224,9 +1192,8 @@ namespace Chilkat_v9_5_0
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -1234,7 +1201,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void add_DirToBeAdded(_IChilkatZipEvents_DirToBeAddedEventHandler _IChilkatZipEvents_DirToBeAddedEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -1243,16 +1210,15 @@ namespace Chilkat_v9_5_0
 				}
 				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
 				sinkHelper.m_DirToBeAddedDelegate = _IChilkatZipEvents_DirToBeAddedEventHandlerDelegate;
-				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -1261,7 +1227,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void remove_DirToBeAdded(_IChilkatZipEvents_DirToBeAddedEventHandler _IChilkatZipEvents_DirToBeAddedEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -1275,13 +1241,13 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_DirToBeAddedDelegate != null)
 							{
-								if (sinkHelper.m_DirToBeAddedDelegate.Equals((object) _IChilkatZipEvents_DirToBeAddedEventHandlerDelegate))
+								if (sinkHelper.m_DirToBeAddedDelegate.Equals(_IChilkatZipEvents_DirToBeAddedEventHandlerDelegate))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 									if (count <= 1)
 									{
-										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										Marshal.ReleaseComObject(m_ConnectionPoint);
 										m_ConnectionPoint = null;
 										m_aEventSinkHelpers = null;
 									}
@@ -1296,9 +1262,8 @@ namespace Chilkat_v9_5_0
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -1307,7 +1272,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void add_TaskCompleted(_IChilkatZipEvents_TaskCompletedEventHandler _IChilkatZipEvents_TaskCompletedEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -1316,16 +1281,15 @@ namespace Chilkat_v9_5_0
 				}
 				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
 				sinkHelper.m_TaskCompletedDelegate = _IChilkatZipEvents_TaskCompletedEventHandlerDelegate;
-				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -1334,7 +1298,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void remove_TaskCompleted(_IChilkatZipEvents_TaskCompletedEventHandler _IChilkatZipEvents_TaskCompletedEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -1348,13 +1312,13 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_TaskCompletedDelegate != null)
 							{
-								if (sinkHelper.m_TaskCompletedDelegate.Equals((object) _IChilkatZipEvents_TaskCompletedEventHandlerDelegate))
+								if (sinkHelper.m_TaskCompletedDelegate.Equals(_IChilkatZipEvents_TaskCompletedEventHandlerDelegate))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 									if (count <= 1)
 									{
-										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										Marshal.ReleaseComObject(m_ConnectionPoint);
 										m_ConnectionPoint = null;
 										m_aEventSinkHelpers = null;
 									}
@@ -1369,9 +1333,8 @@ namespace Chilkat_v9_5_0
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -1379,7 +1342,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void add_TextData(_IChilkatZipEvents_TextDataEventHandler _IChilkatZipEvents_TextDataEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -1388,16 +1351,15 @@ namespace Chilkat_v9_5_0
 				}
 				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
 				sinkHelper.m_TextDataDelegate = _IChilkatZipEvents_TextDataEventHandlerDelegate;
-				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -1406,7 +1368,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void remove_TextData(_IChilkatZipEvents_TextDataEventHandler _IChilkatZipEvents_TextDataEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -1420,13 +1382,13 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_TextDataDelegate != null)
 							{
-								if (sinkHelper.m_TextDataDelegate.Equals((object) _IChilkatZipEvents_TextDataEventHandlerDelegate))
+								if (sinkHelper.m_TextDataDelegate.Equals(_IChilkatZipEvents_TextDataEventHandlerDelegate))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 									if (count <= 1)
 									{
-										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										Marshal.ReleaseComObject(m_ConnectionPoint);
 										m_ConnectionPoint = null;
 										m_aEventSinkHelpers = null;
 									}
@@ -1441,9 +1403,8 @@ namespace Chilkat_v9_5_0
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -1451,7 +1412,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void add_BinaryData(_IChilkatZipEvents_BinaryDataEventHandler _IChilkatZipEvents_BinaryDataEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_ConnectionPoint == null)
@@ -1460,16 +1421,15 @@ namespace Chilkat_v9_5_0
 				}
 				_IChilkatZipEvents_SinkHelper sinkHelper = new _IChilkatZipEvents_SinkHelper();
 				int dwCookie = 0;
-				m_ConnectionPoint.Advise((object) (_IChilkatZipEvents_SinkHelper) sinkHelper, out dwCookie);
+				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
 				sinkHelper.m_BinaryDataDelegate = _IChilkatZipEvents_BinaryDataEventHandlerDelegate;
-				m_aEventSinkHelpers.Add((object) (_IChilkatZipEvents_SinkHelper) sinkHelper);
+				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -1478,7 +1438,7 @@ namespace Chilkat_v9_5_0
 		/// </summary>
 		public void remove_BinaryData(_IChilkatZipEvents_BinaryDataEventHandler _IChilkatZipEvents_BinaryDataEventHandlerDelegate)
 		{
-			System.Threading.Monitor.Enter((object) this);
+			System.Threading.Monitor.Enter(this);
 			try
 			{
 				if (m_aEventSinkHelpers != null)
@@ -1492,13 +1452,13 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_BinaryDataDelegate != null)
 							{
-								if (sinkHelper.m_BinaryDataDelegate.Equals((object) _IChilkatZipEvents_BinaryDataEventHandlerDelegate))
+								if (sinkHelper.m_BinaryDataDelegate.Equals(_IChilkatZipEvents_BinaryDataEventHandlerDelegate))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
 									if (count <= 1)
 									{
-										Marshal.ReleaseComObject((object) m_ConnectionPoint);
+										Marshal.ReleaseComObject(m_ConnectionPoint);
 										m_ConnectionPoint = null;
 										m_aEventSinkHelpers = null;
 									}
@@ -1513,9 +1473,8 @@ namespace Chilkat_v9_5_0
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit((object) this);
+				System.Threading.Monitor.Exit(this);
 			}
-			return ;
 		}
 
 		/// <summary>
@@ -1526,13 +1485,12 @@ namespace Chilkat_v9_5_0
 		public _IChilkatZipEvents_EventProvider(object obContainer)
 		{
 			m_ConnectionPointContainer = (IConnectionPointContainer) obContainer;
-			return ;
 		}
 
 		public void Dispose()
 		{
 			this.GetType().GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(this, null);
-			System.GC.SuppressFinalize((object) this);
+			System.GC.SuppressFinalize(this);
 		}
 	}
 
