@@ -49,7 +49,7 @@ namespace Chilkat_v9_5_0
 		/// delegate twice therefore gives two sinks and two calls per event, and one remove drops
 		/// only one of them.
 		/// </summary>
-		public void add_AbortCheck(_IChilkatZipEvents_AbortCheckEventHandler _IChilkatZipEvents_AbortCheckEventHandlerDelegate)
+		public void add_AbortCheck(_IChilkatZipEvents_AbortCheckEventHandler handler)
 		{
 			// A single lock on the provider serializes every add and remove. This keeps the sink
 			// list, the stored cookies and the connection point in step with each other.
@@ -71,7 +71,7 @@ namespace Chilkat_v9_5_0
 				sinkHelper.m_dwCookie = dwCookie;
 				// Only this delegate field is set by this method. The remove methods look for the
 				// sink that carries the matching delegate in their own field.
-				sinkHelper.m_AbortCheckDelegate = _IChilkatZipEvents_AbortCheckEventHandlerDelegate;
+				sinkHelper.m_AbortCheckDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -87,7 +87,7 @@ namespace Chilkat_v9_5_0
 		/// Nothing happens when no handler is registered, when nothing matches, or when the
 		/// argument is null.
 		/// </summary>
-		public void remove_AbortCheck(_IChilkatZipEvents_AbortCheckEventHandler _IChilkatZipEvents_AbortCheckEventHandlerDelegate)
+		public void remove_AbortCheck(_IChilkatZipEvents_AbortCheckEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -110,7 +110,7 @@ namespace Chilkat_v9_5_0
 								// Delegate equality compares target and method. A new delegate
 								// built from the same instance and method therefore matches the
 								// one that was added.
-								if (sinkHelper.m_AbortCheckDelegate.Equals(_IChilkatZipEvents_AbortCheckEventHandlerDelegate))
+								if (sinkHelper.m_AbortCheckDelegate.Equals(handler))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									// After this the component no longer calls this sink.
@@ -146,7 +146,7 @@ namespace Chilkat_v9_5_0
 		/// <summary>
 		/// Adds a PercentDone handler on its own sink, following the same rules as add_AbortCheck.
 		/// </summary>
-		public void add_PercentDone(_IChilkatZipEvents_PercentDoneEventHandler _IChilkatZipEvents_PercentDoneEventHandlerDelegate)
+		public void add_PercentDone(_IChilkatZipEvents_PercentDoneEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -159,7 +159,7 @@ namespace Chilkat_v9_5_0
 				int dwCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_PercentDoneDelegate = _IChilkatZipEvents_PercentDoneEventHandlerDelegate;
+				sinkHelper.m_PercentDoneDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -172,7 +172,7 @@ namespace Chilkat_v9_5_0
 		/// Removes one sink whose PercentDone delegate matches, following the same rules as
 		/// remove_AbortCheck.
 		/// </summary>
-		public void remove_PercentDone(_IChilkatZipEvents_PercentDoneEventHandler _IChilkatZipEvents_PercentDoneEventHandlerDelegate)
+		public void remove_PercentDone(_IChilkatZipEvents_PercentDoneEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -188,7 +188,7 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_PercentDoneDelegate != null)
 							{
-								if (sinkHelper.m_PercentDoneDelegate.Equals(_IChilkatZipEvents_PercentDoneEventHandlerDelegate))
+								if (sinkHelper.m_PercentDoneDelegate.Equals(handler))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -216,7 +216,7 @@ namespace Chilkat_v9_5_0
 		/// <summary>
 		/// Adds a ProgressInfo handler on its own sink, following the same rules as add_AbortCheck.
 		/// </summary>
-		public void add_ProgressInfo(_IChilkatZipEvents_ProgressInfoEventHandler _IChilkatZipEvents_ProgressInfoEventHandlerDelegate)
+		public void add_ProgressInfo(_IChilkatZipEvents_ProgressInfoEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -229,7 +229,7 @@ namespace Chilkat_v9_5_0
 				int dwCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_ProgressInfoDelegate = _IChilkatZipEvents_ProgressInfoEventHandlerDelegate;
+				sinkHelper.m_ProgressInfoDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -242,7 +242,7 @@ namespace Chilkat_v9_5_0
 		/// Removes one sink whose ProgressInfo delegate matches, following the same rules as
 		/// remove_AbortCheck.
 		/// </summary>
-		public void remove_ProgressInfo(_IChilkatZipEvents_ProgressInfoEventHandler _IChilkatZipEvents_ProgressInfoEventHandlerDelegate)
+		public void remove_ProgressInfo(_IChilkatZipEvents_ProgressInfoEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -258,7 +258,7 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_ProgressInfoDelegate != null)
 							{
-								if (sinkHelper.m_ProgressInfoDelegate.Equals(_IChilkatZipEvents_ProgressInfoEventHandlerDelegate))
+								if (sinkHelper.m_ProgressInfoDelegate.Equals(handler))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -286,7 +286,7 @@ namespace Chilkat_v9_5_0
 		/// <summary>
 		/// Adds a FileUnzipped handler on its own sink, following the same rules as add_AbortCheck.
 		/// </summary>
-		public void add_FileUnzipped(_IChilkatZipEvents_FileUnzippedEventHandler _IChilkatZipEvents_FileUnzippedEventHandlerDelegate)
+		public void add_FileUnzipped(_IChilkatZipEvents_FileUnzippedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -299,7 +299,7 @@ namespace Chilkat_v9_5_0
 				int dwCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_FileUnzippedDelegate = _IChilkatZipEvents_FileUnzippedEventHandlerDelegate;
+				sinkHelper.m_FileUnzippedDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -312,7 +312,7 @@ namespace Chilkat_v9_5_0
 		/// Removes one sink whose FileUnzipped delegate matches, following the same rules as
 		/// remove_AbortCheck.
 		/// </summary>
-		public void remove_FileUnzipped(_IChilkatZipEvents_FileUnzippedEventHandler _IChilkatZipEvents_FileUnzippedEventHandlerDelegate)
+		public void remove_FileUnzipped(_IChilkatZipEvents_FileUnzippedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -328,7 +328,7 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_FileUnzippedDelegate != null)
 							{
-								if (sinkHelper.m_FileUnzippedDelegate.Equals(_IChilkatZipEvents_FileUnzippedEventHandlerDelegate))
+								if (sinkHelper.m_FileUnzippedDelegate.Equals(handler))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -356,7 +356,7 @@ namespace Chilkat_v9_5_0
 		/// <summary>
 		/// Adds a ToBeAdded handler on its own sink, following the same rules as add_AbortCheck.
 		/// </summary>
-		public void add_ToBeAdded(_IChilkatZipEvents_ToBeAddedEventHandler _IChilkatZipEvents_ToBeAddedEventHandlerDelegate)
+		public void add_ToBeAdded(_IChilkatZipEvents_ToBeAddedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -369,7 +369,7 @@ namespace Chilkat_v9_5_0
 				int dwCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_ToBeAddedDelegate = _IChilkatZipEvents_ToBeAddedEventHandlerDelegate;
+				sinkHelper.m_ToBeAddedDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -382,7 +382,7 @@ namespace Chilkat_v9_5_0
 		/// Removes one sink whose ToBeAdded delegate matches, following the same rules as
 		/// remove_AbortCheck.
 		/// </summary>
-		public void remove_ToBeAdded(_IChilkatZipEvents_ToBeAddedEventHandler _IChilkatZipEvents_ToBeAddedEventHandlerDelegate)
+		public void remove_ToBeAdded(_IChilkatZipEvents_ToBeAddedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -398,7 +398,7 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_ToBeAddedDelegate != null)
 							{
-								if (sinkHelper.m_ToBeAddedDelegate.Equals(_IChilkatZipEvents_ToBeAddedEventHandlerDelegate))
+								if (sinkHelper.m_ToBeAddedDelegate.Equals(handler))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -426,7 +426,7 @@ namespace Chilkat_v9_5_0
 		/// <summary>
 		/// Adds a FileAdded handler on its own sink, following the same rules as add_AbortCheck.
 		/// </summary>
-		public void add_FileAdded(_IChilkatZipEvents_FileAddedEventHandler _IChilkatZipEvents_FileAddedEventHandlerDelegate)
+		public void add_FileAdded(_IChilkatZipEvents_FileAddedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -439,7 +439,7 @@ namespace Chilkat_v9_5_0
 				int dwCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_FileAddedDelegate = _IChilkatZipEvents_FileAddedEventHandlerDelegate;
+				sinkHelper.m_FileAddedDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -452,7 +452,7 @@ namespace Chilkat_v9_5_0
 		/// Removes one sink whose FileAdded delegate matches, following the same rules as
 		/// remove_AbortCheck.
 		/// </summary>
-		public void remove_FileAdded(_IChilkatZipEvents_FileAddedEventHandler _IChilkatZipEvents_FileAddedEventHandlerDelegate)
+		public void remove_FileAdded(_IChilkatZipEvents_FileAddedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -468,7 +468,7 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_FileAddedDelegate != null)
 							{
-								if (sinkHelper.m_FileAddedDelegate.Equals(_IChilkatZipEvents_FileAddedEventHandlerDelegate))
+								if (sinkHelper.m_FileAddedDelegate.Equals(handler))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -496,7 +496,7 @@ namespace Chilkat_v9_5_0
 		/// <summary>
 		/// Adds an UnzipBegin handler on its own sink, following the same rules as add_AbortCheck.
 		/// </summary>
-		public void add_UnzipBegin(_IChilkatZipEvents_UnzipBeginEventHandler _IChilkatZipEvents_UnzipBeginEventHandlerDelegate)
+		public void add_UnzipBegin(_IChilkatZipEvents_UnzipBeginEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -509,7 +509,7 @@ namespace Chilkat_v9_5_0
 				int dwCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_UnzipBeginDelegate = _IChilkatZipEvents_UnzipBeginEventHandlerDelegate;
+				sinkHelper.m_UnzipBeginDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -522,7 +522,7 @@ namespace Chilkat_v9_5_0
 		/// Removes one sink whose UnzipBegin delegate matches, following the same rules as
 		/// remove_AbortCheck.
 		/// </summary>
-		public void remove_UnzipBegin(_IChilkatZipEvents_UnzipBeginEventHandler _IChilkatZipEvents_UnzipBeginEventHandlerDelegate)
+		public void remove_UnzipBegin(_IChilkatZipEvents_UnzipBeginEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -538,7 +538,7 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_UnzipBeginDelegate != null)
 							{
-								if (sinkHelper.m_UnzipBeginDelegate.Equals(_IChilkatZipEvents_UnzipBeginEventHandlerDelegate))
+								if (sinkHelper.m_UnzipBeginDelegate.Equals(handler))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -566,7 +566,7 @@ namespace Chilkat_v9_5_0
 		/// <summary>
 		/// Adds an UnzipEnd handler on its own sink, following the same rules as add_AbortCheck.
 		/// </summary>
-		public void add_UnzipEnd(_IChilkatZipEvents_UnzipEndEventHandler _IChilkatZipEvents_UnzipEndEventHandlerDelegate)
+		public void add_UnzipEnd(_IChilkatZipEvents_UnzipEndEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -579,7 +579,7 @@ namespace Chilkat_v9_5_0
 				int dwCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_UnzipEndDelegate = _IChilkatZipEvents_UnzipEndEventHandlerDelegate;
+				sinkHelper.m_UnzipEndDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -592,7 +592,7 @@ namespace Chilkat_v9_5_0
 		/// Removes one sink whose UnzipEnd delegate matches, following the same rules as
 		/// remove_AbortCheck.
 		/// </summary>
-		public void remove_UnzipEnd(_IChilkatZipEvents_UnzipEndEventHandler _IChilkatZipEvents_UnzipEndEventHandlerDelegate)
+		public void remove_UnzipEnd(_IChilkatZipEvents_UnzipEndEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -608,7 +608,7 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_UnzipEndDelegate != null)
 							{
-								if (sinkHelper.m_UnzipEndDelegate.Equals(_IChilkatZipEvents_UnzipEndEventHandlerDelegate))
+								if (sinkHelper.m_UnzipEndDelegate.Equals(handler))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -637,7 +637,7 @@ namespace Chilkat_v9_5_0
 		/// Adds a WriteZipBegin handler on its own sink, following the same rules as
 		/// add_AbortCheck.
 		/// </summary>
-		public void add_WriteZipBegin(_IChilkatZipEvents_WriteZipBeginEventHandler _IChilkatZipEvents_WriteZipBeginEventHandlerDelegate)
+		public void add_WriteZipBegin(_IChilkatZipEvents_WriteZipBeginEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -650,7 +650,7 @@ namespace Chilkat_v9_5_0
 				int dwCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_WriteZipBeginDelegate = _IChilkatZipEvents_WriteZipBeginEventHandlerDelegate;
+				sinkHelper.m_WriteZipBeginDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -663,7 +663,7 @@ namespace Chilkat_v9_5_0
 		/// Removes one sink whose WriteZipBegin delegate matches, following the same rules as
 		/// remove_AbortCheck.
 		/// </summary>
-		public void remove_WriteZipBegin(_IChilkatZipEvents_WriteZipBeginEventHandler _IChilkatZipEvents_WriteZipBeginEventHandlerDelegate)
+		public void remove_WriteZipBegin(_IChilkatZipEvents_WriteZipBeginEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -679,7 +679,7 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_WriteZipBeginDelegate != null)
 							{
-								if (sinkHelper.m_WriteZipBeginDelegate.Equals(_IChilkatZipEvents_WriteZipBeginEventHandlerDelegate))
+								if (sinkHelper.m_WriteZipBeginDelegate.Equals(handler))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -707,7 +707,7 @@ namespace Chilkat_v9_5_0
 		/// <summary>
 		/// Adds a WriteZipEnd handler on its own sink, following the same rules as add_AbortCheck.
 		/// </summary>
-		public void add_WriteZipEnd(_IChilkatZipEvents_WriteZipEndEventHandler _IChilkatZipEvents_WriteZipEndEventHandlerDelegate)
+		public void add_WriteZipEnd(_IChilkatZipEvents_WriteZipEndEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -720,7 +720,7 @@ namespace Chilkat_v9_5_0
 				int dwCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_WriteZipEndDelegate = _IChilkatZipEvents_WriteZipEndEventHandlerDelegate;
+				sinkHelper.m_WriteZipEndDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -733,7 +733,7 @@ namespace Chilkat_v9_5_0
 		/// Removes one sink whose WriteZipEnd delegate matches, following the same rules as
 		/// remove_AbortCheck.
 		/// </summary>
-		public void remove_WriteZipEnd(_IChilkatZipEvents_WriteZipEndEventHandler _IChilkatZipEvents_WriteZipEndEventHandlerDelegate)
+		public void remove_WriteZipEnd(_IChilkatZipEvents_WriteZipEndEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -749,7 +749,7 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_WriteZipEndDelegate != null)
 							{
-								if (sinkHelper.m_WriteZipEndDelegate.Equals(_IChilkatZipEvents_WriteZipEndEventHandlerDelegate))
+								if (sinkHelper.m_WriteZipEndDelegate.Equals(handler))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -777,7 +777,7 @@ namespace Chilkat_v9_5_0
 		/// <summary>
 		/// Adds a ToBeZipped handler on its own sink, following the same rules as add_AbortCheck.
 		/// </summary>
-		public void add_ToBeZipped(_IChilkatZipEvents_ToBeZippedEventHandler _IChilkatZipEvents_ToBeZippedEventHandlerDelegate)
+		public void add_ToBeZipped(_IChilkatZipEvents_ToBeZippedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -790,7 +790,7 @@ namespace Chilkat_v9_5_0
 				int dwCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_ToBeZippedDelegate = _IChilkatZipEvents_ToBeZippedEventHandlerDelegate;
+				sinkHelper.m_ToBeZippedDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -803,7 +803,7 @@ namespace Chilkat_v9_5_0
 		/// Removes one sink whose ToBeZipped delegate matches, following the same rules as
 		/// remove_AbortCheck.
 		/// </summary>
-		public void remove_ToBeZipped(_IChilkatZipEvents_ToBeZippedEventHandler _IChilkatZipEvents_ToBeZippedEventHandlerDelegate)
+		public void remove_ToBeZipped(_IChilkatZipEvents_ToBeZippedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -819,7 +819,7 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_ToBeZippedDelegate != null)
 							{
-								if (sinkHelper.m_ToBeZippedDelegate.Equals(_IChilkatZipEvents_ToBeZippedEventHandlerDelegate))
+								if (sinkHelper.m_ToBeZippedDelegate.Equals(handler))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -847,7 +847,7 @@ namespace Chilkat_v9_5_0
 		/// <summary>
 		/// Adds a FileZipped handler on its own sink, following the same rules as add_AbortCheck.
 		/// </summary>
-		public void add_FileZipped(_IChilkatZipEvents_FileZippedEventHandler _IChilkatZipEvents_FileZippedEventHandlerDelegate)
+		public void add_FileZipped(_IChilkatZipEvents_FileZippedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -860,7 +860,7 @@ namespace Chilkat_v9_5_0
 				int dwCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_FileZippedDelegate = _IChilkatZipEvents_FileZippedEventHandlerDelegate;
+				sinkHelper.m_FileZippedDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -873,7 +873,7 @@ namespace Chilkat_v9_5_0
 		/// Removes one sink whose FileZipped delegate matches, following the same rules as
 		/// remove_AbortCheck.
 		/// </summary>
-		public void remove_FileZipped(_IChilkatZipEvents_FileZippedEventHandler _IChilkatZipEvents_FileZippedEventHandlerDelegate)
+		public void remove_FileZipped(_IChilkatZipEvents_FileZippedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -889,7 +889,7 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_FileZippedDelegate != null)
 							{
-								if (sinkHelper.m_FileZippedDelegate.Equals(_IChilkatZipEvents_FileZippedEventHandlerDelegate))
+								if (sinkHelper.m_FileZippedDelegate.Equals(handler))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -917,7 +917,7 @@ namespace Chilkat_v9_5_0
 		/// <summary>
 		/// Adds a ToBeUnzipped handler on its own sink, following the same rules as add_AbortCheck.
 		/// </summary>
-		public void add_ToBeUnzipped(_IChilkatZipEvents_ToBeUnzippedEventHandler _IChilkatZipEvents_ToBeUnzippedEventHandlerDelegate)
+		public void add_ToBeUnzipped(_IChilkatZipEvents_ToBeUnzippedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -930,7 +930,7 @@ namespace Chilkat_v9_5_0
 				int dwCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_ToBeUnzippedDelegate = _IChilkatZipEvents_ToBeUnzippedEventHandlerDelegate;
+				sinkHelper.m_ToBeUnzippedDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -943,7 +943,7 @@ namespace Chilkat_v9_5_0
 		/// Removes one sink whose ToBeUnzipped delegate matches, following the same rules as
 		/// remove_AbortCheck.
 		/// </summary>
-		public void remove_ToBeUnzipped(_IChilkatZipEvents_ToBeUnzippedEventHandler _IChilkatZipEvents_ToBeUnzippedEventHandlerDelegate)
+		public void remove_ToBeUnzipped(_IChilkatZipEvents_ToBeUnzippedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -959,7 +959,7 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_ToBeUnzippedDelegate != null)
 							{
-								if (sinkHelper.m_ToBeUnzippedDelegate.Equals(_IChilkatZipEvents_ToBeUnzippedEventHandlerDelegate))
+								if (sinkHelper.m_ToBeUnzippedDelegate.Equals(handler))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -988,7 +988,7 @@ namespace Chilkat_v9_5_0
 		/// Adds an AddFilesBegin handler on its own sink, following the same rules as
 		/// add_AbortCheck.
 		/// </summary>
-		public void add_AddFilesBegin(_IChilkatZipEvents_AddFilesBeginEventHandler _IChilkatZipEvents_AddFilesBeginEventHandlerDelegate)
+		public void add_AddFilesBegin(_IChilkatZipEvents_AddFilesBeginEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -1001,7 +1001,7 @@ namespace Chilkat_v9_5_0
 				int dwCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_AddFilesBeginDelegate = _IChilkatZipEvents_AddFilesBeginEventHandlerDelegate;
+				sinkHelper.m_AddFilesBeginDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -1014,7 +1014,7 @@ namespace Chilkat_v9_5_0
 		/// Removes one sink whose AddFilesBegin delegate matches, following the same rules as
 		/// remove_AbortCheck.
 		/// </summary>
-		public void remove_AddFilesBegin(_IChilkatZipEvents_AddFilesBeginEventHandler _IChilkatZipEvents_AddFilesBeginEventHandlerDelegate)
+		public void remove_AddFilesBegin(_IChilkatZipEvents_AddFilesBeginEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -1030,7 +1030,7 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_AddFilesBeginDelegate != null)
 							{
-								if (sinkHelper.m_AddFilesBeginDelegate.Equals(_IChilkatZipEvents_AddFilesBeginEventHandlerDelegate))
+								if (sinkHelper.m_AddFilesBeginDelegate.Equals(handler))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1059,7 +1059,7 @@ namespace Chilkat_v9_5_0
 		/// Adds a SkippedForUnzip handler on its own sink, following the same rules as
 		/// add_AbortCheck.
 		/// </summary>
-		public void add_SkippedForUnzip(_IChilkatZipEvents_SkippedForUnzipEventHandler _IChilkatZipEvents_SkippedForUnzipEventHandlerDelegate)
+		public void add_SkippedForUnzip(_IChilkatZipEvents_SkippedForUnzipEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -1072,7 +1072,7 @@ namespace Chilkat_v9_5_0
 				int dwCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_SkippedForUnzipDelegate = _IChilkatZipEvents_SkippedForUnzipEventHandlerDelegate;
+				sinkHelper.m_SkippedForUnzipDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -1085,7 +1085,7 @@ namespace Chilkat_v9_5_0
 		/// Removes one sink whose SkippedForUnzip delegate matches, following the same rules as
 		/// remove_AbortCheck.
 		/// </summary>
-		public void remove_SkippedForUnzip(_IChilkatZipEvents_SkippedForUnzipEventHandler _IChilkatZipEvents_SkippedForUnzipEventHandlerDelegate)
+		public void remove_SkippedForUnzip(_IChilkatZipEvents_SkippedForUnzipEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -1101,7 +1101,7 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_SkippedForUnzipDelegate != null)
 							{
-								if (sinkHelper.m_SkippedForUnzipDelegate.Equals(_IChilkatZipEvents_SkippedForUnzipEventHandlerDelegate))
+								if (sinkHelper.m_SkippedForUnzipDelegate.Equals(handler))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1129,7 +1129,7 @@ namespace Chilkat_v9_5_0
 		/// <summary>
 		/// Adds an AddFilesEnd handler on its own sink, following the same rules as add_AbortCheck.
 		/// </summary>
-		public void add_AddFilesEnd(_IChilkatZipEvents_AddFilesEndEventHandler _IChilkatZipEvents_AddFilesEndEventHandlerDelegate)
+		public void add_AddFilesEnd(_IChilkatZipEvents_AddFilesEndEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -1142,7 +1142,7 @@ namespace Chilkat_v9_5_0
 				int dwCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_AddFilesEndDelegate = _IChilkatZipEvents_AddFilesEndEventHandlerDelegate;
+				sinkHelper.m_AddFilesEndDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -1155,7 +1155,7 @@ namespace Chilkat_v9_5_0
 		/// Removes one sink whose AddFilesEnd delegate matches, following the same rules as
 		/// remove_AbortCheck.
 		/// </summary>
-		public void remove_AddFilesEnd(_IChilkatZipEvents_AddFilesEndEventHandler _IChilkatZipEvents_AddFilesEndEventHandlerDelegate)
+		public void remove_AddFilesEnd(_IChilkatZipEvents_AddFilesEndEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -1171,7 +1171,7 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_AddFilesEndDelegate != null)
 							{
-								if (sinkHelper.m_AddFilesEndDelegate.Equals(_IChilkatZipEvents_AddFilesEndEventHandlerDelegate))
+								if (sinkHelper.m_AddFilesEndDelegate.Equals(handler))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1199,7 +1199,7 @@ namespace Chilkat_v9_5_0
 		/// <summary>
 		/// Adds a DirToBeAdded handler on its own sink, following the same rules as add_AbortCheck.
 		/// </summary>
-		public void add_DirToBeAdded(_IChilkatZipEvents_DirToBeAddedEventHandler _IChilkatZipEvents_DirToBeAddedEventHandlerDelegate)
+		public void add_DirToBeAdded(_IChilkatZipEvents_DirToBeAddedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -1212,7 +1212,7 @@ namespace Chilkat_v9_5_0
 				int dwCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_DirToBeAddedDelegate = _IChilkatZipEvents_DirToBeAddedEventHandlerDelegate;
+				sinkHelper.m_DirToBeAddedDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -1225,7 +1225,7 @@ namespace Chilkat_v9_5_0
 		/// Removes one sink whose DirToBeAdded delegate matches, following the same rules as
 		/// remove_AbortCheck.
 		/// </summary>
-		public void remove_DirToBeAdded(_IChilkatZipEvents_DirToBeAddedEventHandler _IChilkatZipEvents_DirToBeAddedEventHandlerDelegate)
+		public void remove_DirToBeAdded(_IChilkatZipEvents_DirToBeAddedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -1241,7 +1241,7 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_DirToBeAddedDelegate != null)
 							{
-								if (sinkHelper.m_DirToBeAddedDelegate.Equals(_IChilkatZipEvents_DirToBeAddedEventHandlerDelegate))
+								if (sinkHelper.m_DirToBeAddedDelegate.Equals(handler))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1270,7 +1270,7 @@ namespace Chilkat_v9_5_0
 		/// Adds a TaskCompleted handler on its own sink, following the same rules as
 		/// add_AbortCheck.
 		/// </summary>
-		public void add_TaskCompleted(_IChilkatZipEvents_TaskCompletedEventHandler _IChilkatZipEvents_TaskCompletedEventHandlerDelegate)
+		public void add_TaskCompleted(_IChilkatZipEvents_TaskCompletedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -1283,7 +1283,7 @@ namespace Chilkat_v9_5_0
 				int dwCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_TaskCompletedDelegate = _IChilkatZipEvents_TaskCompletedEventHandlerDelegate;
+				sinkHelper.m_TaskCompletedDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -1296,7 +1296,7 @@ namespace Chilkat_v9_5_0
 		/// Removes one sink whose TaskCompleted delegate matches, following the same rules as
 		/// remove_AbortCheck.
 		/// </summary>
-		public void remove_TaskCompleted(_IChilkatZipEvents_TaskCompletedEventHandler _IChilkatZipEvents_TaskCompletedEventHandlerDelegate)
+		public void remove_TaskCompleted(_IChilkatZipEvents_TaskCompletedEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -1312,7 +1312,7 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_TaskCompletedDelegate != null)
 							{
-								if (sinkHelper.m_TaskCompletedDelegate.Equals(_IChilkatZipEvents_TaskCompletedEventHandlerDelegate))
+								if (sinkHelper.m_TaskCompletedDelegate.Equals(handler))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1340,7 +1340,7 @@ namespace Chilkat_v9_5_0
 		/// <summary>
 		/// Adds a TextData handler on its own sink, following the same rules as add_AbortCheck.
 		/// </summary>
-		public void add_TextData(_IChilkatZipEvents_TextDataEventHandler _IChilkatZipEvents_TextDataEventHandlerDelegate)
+		public void add_TextData(_IChilkatZipEvents_TextDataEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -1353,7 +1353,7 @@ namespace Chilkat_v9_5_0
 				int dwCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_TextDataDelegate = _IChilkatZipEvents_TextDataEventHandlerDelegate;
+				sinkHelper.m_TextDataDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -1366,7 +1366,7 @@ namespace Chilkat_v9_5_0
 		/// Removes one sink whose TextData delegate matches, following the same rules as
 		/// remove_AbortCheck.
 		/// </summary>
-		public void remove_TextData(_IChilkatZipEvents_TextDataEventHandler _IChilkatZipEvents_TextDataEventHandlerDelegate)
+		public void remove_TextData(_IChilkatZipEvents_TextDataEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -1382,7 +1382,7 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_TextDataDelegate != null)
 							{
-								if (sinkHelper.m_TextDataDelegate.Equals(_IChilkatZipEvents_TextDataEventHandlerDelegate))
+								if (sinkHelper.m_TextDataDelegate.Equals(handler))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -1410,7 +1410,7 @@ namespace Chilkat_v9_5_0
 		/// <summary>
 		/// Adds a BinaryData handler on its own sink, following the same rules as add_AbortCheck.
 		/// </summary>
-		public void add_BinaryData(_IChilkatZipEvents_BinaryDataEventHandler _IChilkatZipEvents_BinaryDataEventHandlerDelegate)
+		public void add_BinaryData(_IChilkatZipEvents_BinaryDataEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -1423,7 +1423,7 @@ namespace Chilkat_v9_5_0
 				int dwCookie = 0;
 				m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 				sinkHelper.m_dwCookie = dwCookie;
-				sinkHelper.m_BinaryDataDelegate = _IChilkatZipEvents_BinaryDataEventHandlerDelegate;
+				sinkHelper.m_BinaryDataDelegate = handler;
 				m_aEventSinkHelpers.Add(sinkHelper);
 			}
 			finally
@@ -1436,7 +1436,7 @@ namespace Chilkat_v9_5_0
 		/// Removes one sink whose BinaryData delegate matches, following the same rules as
 		/// remove_AbortCheck.
 		/// </summary>
-		public void remove_BinaryData(_IChilkatZipEvents_BinaryDataEventHandler _IChilkatZipEvents_BinaryDataEventHandlerDelegate)
+		public void remove_BinaryData(_IChilkatZipEvents_BinaryDataEventHandler handler)
 		{
 			System.Threading.Monitor.Enter(this);
 			try
@@ -1452,7 +1452,7 @@ namespace Chilkat_v9_5_0
 							_IChilkatZipEvents_SinkHelper sinkHelper = (_IChilkatZipEvents_SinkHelper) m_aEventSinkHelpers[i];
 							if (sinkHelper.m_BinaryDataDelegate != null)
 							{
-								if (sinkHelper.m_BinaryDataDelegate.Equals(_IChilkatZipEvents_BinaryDataEventHandlerDelegate))
+								if (sinkHelper.m_BinaryDataDelegate.Equals(handler))
 								{
 									m_aEventSinkHelpers.RemoveAt(i);
 									m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
