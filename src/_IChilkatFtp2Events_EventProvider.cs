@@ -1,5 +1,4 @@
 namespace Chilkat_v9_5_0 {
-    #pragma warning disable 108
     using System;
     using System.Runtime.InteropServices;
     
